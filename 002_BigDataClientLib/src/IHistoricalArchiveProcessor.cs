@@ -1,0 +1,8 @@
+namespace BigDataClientLib
+{
+    public interface IHistoricalArchiveProcessor
+    {
+        void Process(Archive archive);
+        void End();
+    }
+}

@@ -1,0 +1,12 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace Standard
+{
+    [StructLayout(LayoutKind.Sequential, Size = 24)]
+    [NativeCppClass()]
+    unsafe struct bad_array_new_length
+    {
+        long storage;
+    };
+}
