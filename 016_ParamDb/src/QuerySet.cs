@@ -13,7 +13,7 @@ namespace ParamDb
         public QuerySet()
         {
             dataSet = new DataSet();
-            serial_format = SerializationFormat.Binary;
+            serial_format = SerializationFormat.Xml;
         }
 
         public bool WriteCache() => WriteCache(filePath);
