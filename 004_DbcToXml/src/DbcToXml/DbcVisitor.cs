@@ -69,7 +69,7 @@ namespace DbcToXml {
 
             // Determine the type of the signal
             int signal_type_value = 0;
-            Int32.TryParse( context.value_type().GetText(), out signal_type_value);
+            if (context.value_type().GetText() == "-") signal_type_value = 1;
             switch (signal_type_value) {
                 case 0:
                     testSignal.value_type = can_signal.value_types.unsigned_int;

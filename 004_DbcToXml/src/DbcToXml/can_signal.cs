@@ -80,8 +80,7 @@ namespace DbcToXml
             s.Append("Minimum=" + quote(minimum));
             s.Append("Maximum=" + quote(maximum));
             s.Append("Unit=" + unit + " ");
-            foreach (string actor in receiver)
-                s.Append("Receiver=" + quote(actor));
+            s.Append("Receiver=" + quote(String.Join(",", receiver)));
             s.Append("/>");
             return s.ToString();
         }
