@@ -48,6 +48,10 @@ namespace BigDataClientLib
               break;
           }
         }
+        catch (DifferentMessageHeaderVersion)
+        {
+          throw;
+        }
         catch (Exception e)
         {
           ErrorLog(e);

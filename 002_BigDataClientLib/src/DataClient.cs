@@ -156,6 +156,10 @@ namespace BigDataClientLib
               break;
           }
         }
+        catch (DifferentMessageHeaderVersion)
+        {
+          throw;
+        }
         catch (Exception e)
         {
           ErrorLog(e);

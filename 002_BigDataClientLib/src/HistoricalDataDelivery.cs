@@ -72,7 +72,7 @@ namespace BigDataClientLib
     {
       selection.TopN = 0;
       DataSelection = new Selection();
-      DataSelection.QuinterRequests = selection.QuinterRequests;
+      DataSelection.QuinterRequests = new List<QuinterRequest>(selection.QuinterRequests);
       DataSelection.ExportErrors = selection.ExportErrors;
       OnlyMetaData = selection;
       OnlyMetaData.QuinterRequests.Clear();

@@ -55,6 +55,7 @@ namespace BigDataClientLib
 
       public override void OnHistoricalDataQueryInfo(HistoricalDataQueryInfo historicalDataQueryInfo)
       {
+        InitiatedProcessing.Stop();
         if (historicalDataQueryInfo.Index == historicalDataQueryInfo.NrOfMeasurements)
         {
           HistoricalArchiveProcessor.End();

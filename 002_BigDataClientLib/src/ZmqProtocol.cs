@@ -17,6 +17,7 @@ namespace BigDataClientLib
         Service = 0,
         Console=1,
         DranovanAlyser=2,
+        SpotFileDataManager=3,
     }
 
     public enum eObjectEncoding
