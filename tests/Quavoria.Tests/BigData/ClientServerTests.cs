@@ -1,0 +1,180 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using BigDataClientLib;
+using BigDataServerLib;
+using Xunit;
+
+namespace Quavoria.Tests.BigData
+{
+    public class ClientServerTests
+    {
+        static MasterValueClass Value(string signal, params float[] values)
+        {
+            return new MasterValueClass { Quinter = new Quinter("M", "I", "", "CH1", signal, ""), Vector = new Vector((uint)values.Length, 0.1f, values, new Unit(), new Unit()) };
+        }
+
+        static Measurement Test(int pkIdent, string serial, params MasterValueClass[] values)
+        {
+            return new Measurement { PkIdent = pkIdent, SerialNumber = serial, Date = DateTime.Now, ErrorCodes = { "E" + pkIdent }, Values = values.ToList() };
+        }
+
+        static TCPServer Start(params Measurement[] measurements)
+        {
+            TCPServer server = new TCPServer(eServerType.Console);
+            server.Measurements.AddRange(measurements);
+            server.StartServer();
+            return server;
+        }
+
+        static IPEndPoint EndPoint(TCPServer server)
+        {
+            return new IPEndPoint(IPAddress.Loopback, server.Port);
+        }
+
+        static Selection Select(params string[] serials)
+        {
+            Selection selection = new Selection { SerialNumbers = serials.ToList(), ExportErrors = true };
+            selection.QuinterRequests.Add(new QuinterRequest { Quinter = new Quinter("m", "*", "*", "ch1", "Torque", "?") });
+            return selection;
+        }
+
+        [Fact]
+        public void GetDataReturnsTheMatchingArchivesWithRequestedValues()
+        {
+            TCPServer server = Start(Test(1, "A", Value("Torque", 1, 2), Value("Speed", 9)), Test(2, "B", Value("Torque", 3)), Test(3, "A", Value("Torque", 4)));
+            HistoricalDataGetterTcpIp getter = new HistoricalDataGetterTcpIp(EndPoint(server), new SqlQueryConfig());
+
+            List<Archive> archives = getter.GetData(Select("A"));
+            Assert.Equal(new[] { 1, 3 }, archives.Select(a => a.Info.PkIdent));
+            Assert.Equal(new float[] { 1, 2 }, archives[0].Values.Single().Vector.Values);
+            Assert.Equal("Torque", archives[0].Values.Single().Quinter.Signal);
+            Assert.Equal(new[] { "E3" }, archives[1].ErrorList.ErrorCodes);
+
+            Assert.Empty(getter.GetData(Select("none")));
+            server.StopServer();
+        }
+
+        class Counter : IHistoricalArchiveProcessor
+        {
+            public int Processed, Ended;
+            public void Process(Archive archive) { Processed++; }
+            public void End() { Ended++; }
+        }
+
+        [Fact]
+        public void SequentialGetterProcessesEachArchiveThenEndsOnce()
+        {
+            TCPServer server = Start(Test(1, "A"), Test(2, "A"));
+            Counter counter = new Counter();
+            new SequentielHistoricalDataGetterTcpIp(EndPoint(server), new SqlQueryConfig()).GetData(Select("A"), counter);
+            Assert.Equal(2, counter.Processed);
+            Assert.Equal(1, counter.Ended);
+            server.StopServer();
+        }
+
+        [Fact]
+        public void DeliveryDeliversAMeasurementAddedAfterItStarted()
+        {
+            TCPServer server = Start(Test(1, "A", Value("Torque", 1)));
+            server.Measurements[0].Date = DateTime.Now.AddHours(-1);
+            List<Archive> delivered = null;
+            ManualResetEvent received = new ManualResetEvent(false);
+            HistoricalDataDelivery delivery = new HistoricalDataDelivery(new HistoricalDataGetterTcpIp(EndPoint(server), new SqlQueryConfig()),
+                data => { delivered = data; received.Set(); });
+            delivery.PullFrequency = TimeSpan.FromMilliseconds(200);
+            delivery.StartDelivery(Select("A"), DateTime.Now);
+            Thread.Sleep(300);
+            lock (server.Measurements)
+            {
+                server.Measurements.Add(Test(2, "A", Value("Torque", 5)));
+            }
+
+            Assert.True(received.WaitOne(TimeSpan.FromSeconds(20)));
+            delivery.StopDelivery();
+            Assert.Equal(2, delivered.Single().Info.PkIdent);
+            Assert.Equal(new float[] { 5 }, delivered.Single().Values.Single().Vector.Values);
+            server.StopServer();
+        }
+
+        class Receiver : DataClient
+        {
+            public readonly ManualResetEvent Got = new ManualResetEvent(false);
+            public ControlSocketCommand Command;
+            public string Error;
+            public Receiver(IPEndPoint endPoint) : base("receiver_" + Guid.NewGuid(), endPoint, eClientType.LiveData) { }
+            public override void OnControlSocketCommand(ControlSocketCommand controlSocketCommand) { Command = controlSocketCommand; Got.Set(); }
+            public override void Log(string clientName, string message, UiMessage.eType messageType)
+            {
+                if (messageType == UiMessage.eType.Error && clientName == ClientName) { Error = message; Got.Set(); }
+            }
+            public bool IsConnected => Connected();
+        }
+
+        [Fact]
+        public void ControlCommandReachesTheNamedDataClient()
+        {
+            TCPServer server = Start();
+            Receiver receiver = new Receiver(EndPoint(server));
+            receiver.Connect();
+            ControlClient control = new ControlClient("control", EndPoint(server));
+            control.Connect();
+            control.TriggerCommand(new ControlSocketCommand(receiver.ClientName, eSocketCommandType.UpdateAll));
+            Assert.True(receiver.Got.WaitOne(TimeSpan.FromSeconds(10)));
+            Assert.Equal(eSocketCommandType.UpdateAll, receiver.Command.CommandType);
+            control.Disconnect();
+            server.StopServer();
+        }
+
+        [Fact]
+        public void PeerOfAnotherHeaderVersionStopsTheClient()
+        {
+            TcpListener peer = new TcpListener(IPAddress.Loopback, 0);
+            peer.Start();
+            Receiver receiver = new Receiver((IPEndPoint)peer.LocalEndpoint);
+            receiver.Connect();
+            using (Socket socket = peer.AcceptSocket())
+            {
+                socket.Send(BitConverter.GetBytes(MessageHeader.Version + 1).Concat(new byte[64]).ToArray());
+                Assert.True(receiver.Got.WaitOne(TimeSpan.FromSeconds(10)));
+                Assert.Equal(new DifferentMessageHeaderVersion(MessageHeader.Version, MessageHeader.Version + 1).Message, receiver.Error);
+                Assert.False(receiver.IsConnected);
+            }
+            peer.Stop();
+        }
+
+        [Fact]
+        public void QuinterPatternFieldsWithWildcardsMatchAnything()
+        {
+            Quinter quinter = new Quinter("M", "I", "P", "CH1", "Torque", "L");
+            Assert.True(quinter.CompareQuinter(new Quinter("m", "*", "a?", "ch1", "TORQUE", "*")));
+            Assert.False(quinter.CompareQuinter(new Quinter("M", "*", "*", "CH2", "Torque", "*")));
+        }
+
+        [Fact]
+        public void JsonaryMessageCarriesTheFloatBlockBack()
+        {
+            MasterValueClass vector = new MasterValueClass { Encoding = eObjectEncoding.JSONARY,
+                Vector = new Vector(2, 1, new float[] { 1.5f, -2 }, new Unit(), new Unit(), new List<float[]> { new float[] { 3, 4 } }, new List<string> { "upper" }) };
+            MasterValueClass polygon = new MasterValueClass { Encoding = eObjectEncoding.JSONARY,
+                Polygon2D = new Polygon2D(2, new List<Tuple<float, float>> { Tuple.Create(1f, 2f), Tuple.Create(3f, 4f) }, new Unit(), new Unit()) };
+            MemoryStream stream = new MemoryStream();
+            vector.Send(b => stream.Write(b, 0, b.Length));
+            polygon.Send(b => stream.Write(b, 0, b.Length));
+            stream.Position = 0;
+            Message.ReadBytes read = n => { byte[] b = new byte[n]; stream.Read(b, 0, n); return b; };
+
+            MessageHeader mh = MessageHeader.Read(read);
+            Assert.Equal(eObjectEncoding.JSONARY, mh.Encoding);
+            MasterValueClass back = MasterValueClass.Read(read, mh, false, true, "");
+            Assert.Equal(vector.Vector.Values, back.Vector.Values);
+            Assert.Equal(vector.Vector.Limits, back.Vector.Limits);
+            back = MasterValueClass.Read(read, MessageHeader.Read(read), false, true, "");
+            Assert.Equal(polygon.Polygon2D.Values, back.Polygon2D.Values);
+        }
+    }
+}
