@@ -36,6 +36,10 @@ namespace Quavoria.Project
                     PersistanceStore = new PersistObjectXmlToIIS(connectionString);
                     break;
 
+                case (ConnectionStoreGeneral.eConnectionType.LocalFile):
+                    PersistanceStore = new PersistObjectXmlToFile(connectionString);
+                    break;
+
                 default:
                     break;
             }

@@ -1,0 +1,7 @@
+namespace Quavoria.Project
+{
+    public interface ISerializableObject
+    {
+        string InstanceName { get; set; }
+    }
+}

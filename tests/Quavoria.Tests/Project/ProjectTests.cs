@@ -1,0 +1,77 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using Quavoria.Project;
+using Xunit;
+
+namespace Quavoria.Tests.Project
+{
+    public class StoredSettings : ISerializableObject
+    {
+        public string InstanceName { get; set; }
+        public int Rate { get; set; }
+    }
+
+    public class ProjectTests
+    {
+        static void UseFolder(string folder)
+        {
+            ApplicationFile.SeaDict["PersistanceFileFolder"] = folder;
+            TheAppObjectSerializer.CreateSerializerContext("QuavoriaTest", "Tester");
+        }
+
+        [Fact]
+        public void StoredObjectReadsBackFromMediumAndUnknownIsNew()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            UseFolder(folder);
+            ObjectSerializer<StoredSettings>.Serialize(new StoredSettings { InstanceName = "Ch0", Rate = 500 });
+            PersistData.StoreToMedium();
+            Assert.True(File.Exists(Path.Combine(folder, "QuavoriaTest", "Tester.xml")));
+
+            // another medium: the in-memory copy is gone, a new object comes with that name
+            UseFolder(folder + "_empty");
+            StoredSettings fresh = ObjectSerializer<StoredSettings>.Deserialize("Ch0");
+            Assert.Equal("Ch0", fresh.InstanceName);
+            Assert.Equal(0, fresh.Rate);
+
+            UseFolder(folder);
+            Assert.Equal(500, ObjectSerializer<StoredSettings>.Deserialize("Ch0").Rate);
+            Directory.Delete(folder, true);
+        }
+
+        [Fact]
+        public void DisplayReachesMonitorWithType()
+        {
+            UiMessageQueueContainer container = new UiMessageQueueContainer();
+            UiMessage.AttachMessageMonitor(container.OnUiMessageText);
+            UiMessage.Display("dbc attribute", UiMessage.eType.kError);
+            Assert.Contains("Error dbc attribute", container.MessageQueue.ToArray());
+        }
+
+        [Fact]
+        public void MessageQueueStopsAtCap()
+        {
+            UiMessageQueueContainer container = new UiMessageQueueContainer();
+            for (int i = 0; i <= 10000; i++)
+                container.OnUiMessageText("line", (int)UiMessage.eType.Info);
+            Assert.Equal(10000, container.MessageQueue.Count);
+        }
+
+        [Fact]
+        public void CallbacksFollowTheirList()
+        {
+            List<string> called = new List<string>();
+            ApplicationCallbackDelegate first = tag => called.Add("first " + tag);
+            ApplicationCallbackDelegate second = tag => called.Add("second " + tag);
+            ApplicationCallback.AddToCb("ProjectTests", first);
+            ApplicationCallback.AddToCb("ProjectTests", second);
+            ApplicationCallback.CallDelegates("ProjectTests", 1);
+            ApplicationCallback.RemoveFromCbList("ProjectTests", first);
+            ApplicationCallback.CallDelegates("ProjectTests", 2);
+            ApplicationCallback.RemoveCbList("ProjectTests");
+            ApplicationCallback.CallDelegates("ProjectTests", 3);
+            Assert.Equal(new[] { "first 1", "second 1", "second 2" }, called);
+        }
+    }
+}
