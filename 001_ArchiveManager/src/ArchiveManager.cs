@@ -89,7 +89,6 @@ namespace ArchiveManager
             catch (AbandonedMutexException)
             {
                 UiMessage.Display("", "Mutex Reset, potential Previous Processing Error Detected.", UiMessage.eType.eWarning, true);
-                mut = new Mutex();
             }
         }
 
