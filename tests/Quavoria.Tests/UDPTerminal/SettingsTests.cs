@@ -1,0 +1,40 @@
+using System;
+using System.IO;
+using System.Net;
+using Quavoria.Project;
+using UDPTerminal;
+using Xunit;
+
+namespace Quavoria.Tests.UDPTerminal
+{
+    [Collection("Persistence")]
+    public class SettingsTests
+    {
+        [Fact]
+        public void FirstStartHasLoopbackAndFreePortsAndStoredSettingsReadBack()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            ApplicationFile.SeaDict["PersistanceFileFolder"] = folder;
+            TheAppObjectSerializer.CreateSerializerContext("UDPTerminal", "Tester");
+
+            Settings settings = Settings.Create("Default");
+            Assert.Equal(IPAddress.Loopback, IPAddress.Parse(settings.Receiver));
+            Assert.NotEqual(0, settings.SenderPort);
+            Assert.NotEqual(settings.SenderPort, settings.ReceiverPort);
+
+            settings.Adapter = "eth1";
+            settings.Receiver = "10.1.2.3";
+            settings.SenderPort = 4001;
+            settings.ReceiverPort = 4002;
+            settings.Serialize();
+            PersistData.StoreToMedium();
+
+            // the in-memory copy is gone after the store: the values come from the file
+            Settings read = Settings.Create("Default");
+            Assert.NotSame(settings, read);
+            Assert.Equal(new object[] { "Default", "eth1", "10.1.2.3", (ushort)4001, (ushort)4002 },
+                new object[] { read.InstanceName, read.Adapter, read.Receiver, read.SenderPort, read.ReceiverPort });
+            Directory.Delete(folder, true);
+        }
+    }
+}
