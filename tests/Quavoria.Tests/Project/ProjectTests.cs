@@ -12,10 +12,12 @@ namespace Quavoria.Tests.Project
         public int Rate { get; set; }
     }
 
+    [Collection("Settings")]
     public class ProjectTests
     {
         static void UseFolder(string folder)
         {
+            ApplicationFile.SeaDict["PersistanceConnectionType"] = "LocalFile";
             ApplicationFile.SeaDict["PersistanceFileFolder"] = folder;
             TheAppObjectSerializer.CreateSerializerContext("QuavoriaTest", "Tester");
         }
