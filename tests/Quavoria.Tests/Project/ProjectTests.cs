@@ -17,6 +17,7 @@ namespace Quavoria.Tests.Project
     {
         static void UseFolder(string folder)
         {
+            ApplicationFile.SeaDict["PersistanceConnectionType"] = "LocalFile";
             ApplicationFile.SeaDict["PersistanceFileFolder"] = folder;
             TheAppObjectSerializer.CreateSerializerContext("QuavoriaTest", "Tester");
         }

@@ -14,6 +14,7 @@ namespace Quavoria.Tests.UDPTerminal
         public void FirstStartHasLoopbackAndFreePortsAndStoredSettingsReadBack()
         {
             string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            ApplicationFile.SeaDict["PersistanceConnectionType"] = "LocalFile";
             ApplicationFile.SeaDict["PersistanceFileFolder"] = folder;
             TheAppObjectSerializer.CreateSerializerContext("UDPTerminal", "Tester");
 
