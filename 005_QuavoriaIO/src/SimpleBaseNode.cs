@@ -17,7 +17,7 @@ namespace Quavoria.IO
 		public string Name { get; set; }
 		public string IconName { get; set; }
 		public object Tag { get; set; }
-		public Collection<SimpleBaseNode> Children { get; set; }
+		public override Collection<SimpleBaseNode> Children { get; set; }
 		public SimpleBaseNode Parent { get; set; }
 
 
@@ -47,7 +47,7 @@ namespace Quavoria.IO
 		/// Each child is set before recursion, so the whole subtree ends alike; this node's own
 		/// flag stays as is.
 		/// </summary>
-		public void SetAllChildrensExpandMode(bool isExpanded)
+		public override void SetAllChildrensExpandMode(bool isExpanded)
 		{
 			foreach (SimpleBaseNode child in Children) { child.IsExpanded = isExpanded; child.SetAllChildrensExpandMode(isExpanded); }
 		}

@@ -10,7 +10,6 @@ using Hashtable 	= System.Collections.Hashtable;
 using Antlr.Runtime.Tree;
 using sc = System.Xml.Linq;
 using System.Xml.Linq;
-using Quavoria.Lib;
 using Quavoria.WpfTools.Monitor;
 using Quavoria.WpfTools;
 

@@ -87,6 +87,10 @@ namespace BigDataServerLib
             {
                 // listener stopped
             }
+            catch (InvalidOperationException)
+            {
+                // listener stopped before this thread first called AcceptSocket
+            }
         }
 
         private void Serve(Socket socket)

@@ -12,6 +12,7 @@ namespace Quavoria.Tests.Project
         public int Rate { get; set; }
     }
 
+    [Collection("Persistence")]
     public class ProjectTests
     {
         static void UseFolder(string folder)
