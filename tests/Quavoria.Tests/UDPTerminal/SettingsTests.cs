@@ -13,10 +13,7 @@ namespace Quavoria.Tests.UDPTerminal
         [Fact]
         public void FirstStartHasLoopbackAndFreePortsAndStoredSettingsReadBack()
         {
-            string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
-            ApplicationFile.SeaDict["PersistanceConnectionType"] = "LocalFile";
-            ApplicationFile.SeaDict["PersistanceFileFolder"] = folder;
-            TheAppObjectSerializer.CreateSerializerContext("UDPTerminal", "Tester");
+            string folder = TestMedium.UseNewFolder("UDPTerminal");
 
             Settings settings = Settings.Create("Default");
             Assert.Equal(IPAddress.Loopback, IPAddress.Parse(settings.Receiver));
