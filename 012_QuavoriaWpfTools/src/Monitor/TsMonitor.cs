@@ -20,7 +20,8 @@ namespace Quavoria.WpfTools.Monitor
     public enum eQueueLength
     {
       Some,
-      All
+      All,
+      KeepOne
     };
 
     protected delegate void PrintCallback();
@@ -36,6 +37,7 @@ namespace Quavoria.WpfTools.Monitor
     private PrintCallback m_dispatcherPrintCb; // Callback that executes this printer from main window thread
     protected int m_currentLines = 0; // Number of lines currently shown
     protected Dispatcher m_dispatcher; // For Window callback
+    protected bool m_keepOne = false; // Queue only the newest line
 
     // Attributes //////////////////////////////////////////
 
@@ -43,6 +45,7 @@ namespace Quavoria.WpfTools.Monitor
     {
       get
       {
+        if (m_keepOne) return eQueueLength.KeepOne;
         if (m_maxLinesToQueue == Int32.MaxValue) return eQueueLength.All;
         else return eQueueLength.Some;
 
@@ -50,6 +53,7 @@ namespace Quavoria.WpfTools.Monitor
 
       set
       {
+        m_keepOne = (value == eQueueLength.KeepOne);
         if (value == eQueueLength.All)
         {
           m_maxLinesToQueue = Int32.MaxValue;
@@ -130,6 +134,19 @@ namespace Quavoria.WpfTools.Monitor
     {
       if (!Active) return;
       if (m_isPrinting) return;
+      if (m_keepOne)
+      {
+        lock (m_outputQueue.SyncRoot)
+        {
+          if (m_outputQueue.Count > 0)
+          {
+            // a print is pending already: the newest line replaces what waits
+            m_outputQueue.Clear();
+            m_outputQueue.Enqueue(line);
+            return;
+          }
+        }
+      }
       if (m_outputQueue.Count > m_maxLinesToQueue) return; // ignore surplus
       
       m_outputQueue.Enqueue(line);
