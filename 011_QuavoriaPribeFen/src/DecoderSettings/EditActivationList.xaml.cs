@@ -2,15 +2,8 @@
  * Shows a description view model by making it the data source of the DataContainer grid, which
  * reads from whichever model Bind last received.
  */
-using Quavoria.CanIf;
-using Quavoria.Dbc;
 using System.Windows;
 using System.Windows.Controls;
-using Quavoria.PribeFen.Metadata;
-using Quavoria.Dbc.Xml.Descriptions;
-using Amp.Dbc;
-using Quavoria.Ds;
-using Quavoria.Dbc.Xml;
 
 
 namespace Quavoria.PribeFen.DecoderSettings

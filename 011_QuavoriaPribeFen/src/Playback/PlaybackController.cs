@@ -21,7 +21,11 @@ namespace Quavoria.PribeFen.Playback
         public enum ePlaybackAction
         {
             StartPlayback,
-            PlaybackEnded
+            PlaybackEnded,
+            Playing = StartPlayback,
+            PlaybackOn = StartPlayback,
+            Idle = PlaybackEnded,
+            PlaybackOff = PlaybackEnded
         }
 
         private PlaybackViewModel m_playbackViewModel;

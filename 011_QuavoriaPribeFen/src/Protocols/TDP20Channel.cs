@@ -19,6 +19,12 @@ namespace Quavoria.PribeFen.Protocols
             waitingForMessageAcknowledge
         }
 
+        // application type of a channel (setup byte 6), echoed back by the partner
+        public enum CHANNEL_TYPE
+        {
+            eCCP = 0x20     // CAN calibration protocol
+        }
+
         private const int CanBaseId = 0x200;
 
         private eStatus m_status;

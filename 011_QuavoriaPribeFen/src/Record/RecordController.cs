@@ -1,6 +1,5 @@
 using System.Linq;
 using System.Windows.Controls;
-using DsWpfTools;
 using System.Windows;
 
 using Quavoria.PribeFen;

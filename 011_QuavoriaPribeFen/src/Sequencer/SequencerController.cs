@@ -11,7 +11,7 @@ namespace Quavoria.PribeFen.Sequencer
 {
 	public class SequencerController
 	{
-		public enum eControlAction {SaveSettings,RevertBack,SequencerUpdated,StartAction};
+		public enum eControlAction {SaveSettings,RevertBack,SequencerUpdated,StartAction,StartSequence = StartAction};
 		
 		public delegate void OnControlActionDelegate(eControlAction action);
 		protected delegate void TimerActionCallback( );
