@@ -74,8 +74,10 @@ namespace Quavoria.PribeFen.DecoderSettings
 
         public void SetApplicationSignals(List<AppSignal> appSignalList)
         {
-            appSignalList.Insert(0, new AppSignal(-1, "-", ""));
-            m_dbcViewModel.ApplicationSignals = appSignalList;
+            // a copy with "-" in front, so the caller's list stays as it is
+            List<AppSignal> applicationSignals = new List<AppSignal>(appSignalList);
+            applicationSignals.Insert(0, new AppSignal(-1, "-", ""));
+            m_dbcViewModel.ApplicationSignals = applicationSignals;
 
             // update
             m_dbcViewModel.AnalyzeDbcFile();

@@ -48,7 +48,6 @@ namespace Quavoria.PribeFen.Sequencer
 		
 		private void InitTheProtocol(XElement xad, CanControl canControl, CanProtocol.ReceiveDataCb ReceiveData)
 		{
-			e_Protocol p = (e_Protocol)Enum.Parse(typeof(e_Protocol),ActionParam.Value(xad,null,"protocol",null));
 			if(m_protocolType == e_Protocol.isotp) {
 				m_protocol = new IsoTP(m_instanceName,canControl,TargetResponseCanId,TargetResponseCanId,TargetRequestCanId,TargetRequestCanId,ReceiveData,true);
 			} else if(m_protocolType == e_Protocol.none) {
