@@ -136,7 +136,6 @@ namespace Quavoria.PribeFen.DbcXml
 
             string byteorder = (string) muxSwitch.Attribute("ByteOrder");
             
-            if (byteorder == "LittleEndian") startBitForMuxSwitch += muxNrBits;
 
             bool isLittleEndian = byteorder == "LittleEndian";
 
