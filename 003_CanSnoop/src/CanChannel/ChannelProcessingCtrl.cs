@@ -688,7 +688,7 @@ namespace CanSnoop.CanChannel
             // Prints name, value and unit when a readout exists for dataId; otherwise it prints
             // only the app signal ID. Time is scaled by 0.000125 and printed with an s suffix, so
             // time 8000 prints 1.000 s.
-            ReadOutData rrd = m_digRdOutController.Model.ReadoutDataList[dataId];
+            ReadOutData rrd = m_digRdOutController.Model.ReadoutDataList.GetValueOrDefault(dataId);
             if (rrd != null)
             {
                 string text = string.Format(System.Globalization.CultureInfo.InvariantCulture, "V   {0,20} {1,10:0.000} {2,10}  {3,10:0.000} s", rrd.Name, value, rrd.Unit, time * 0.000125);
@@ -707,7 +707,7 @@ namespace CanSnoop.CanChannel
             // the last shown one. With a last mark of 1000, 1050 is dropped and 1101 is shown and
             // becomes the new mark. If time falls below the mark, updates stop until time passes
             // it by more than 100.
-            ReadOutData rrd = m_digRdOutController.Model.ReadoutDataList[dataId];
+            ReadOutData rrd = m_digRdOutController.Model.ReadoutDataList.GetValueOrDefault(dataId);
             if (rrd != null)
             {
                 int saveTime = rrd.TimeMs;
