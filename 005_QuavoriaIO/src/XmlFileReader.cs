@@ -14,10 +14,12 @@ namespace Quavoria.IO
 		}
 
 		/// <summary>
-		/// The root element, or null when the file cannot be opened or holds no well-formed XML.
+		/// The root element, or null when no file is chosen yet, the file cannot be opened or it
+		/// holds no well-formed XML.
 		/// </summary>
 		public XElement Read()
 		{
+			if (String.IsNullOrEmpty(FileName.Name)) { return null; }
 			if (!OpenRead()) { return null; }
 			try
 			{
