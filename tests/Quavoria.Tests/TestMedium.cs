@@ -12,7 +12,11 @@ namespace Quavoria.Tests
     {
         public static string UseNewFolder(string project)
         {
-            string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            return UseFolder(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString()), project);
+        }
+
+        public static string UseFolder(string folder, string project)
+        {
             ApplicationFile.SeaDict["PersistanceConnectionType"] = "LocalFile";
             ApplicationFile.SeaDict["PersistanceFileFolder"] = folder;
             TheAppObjectSerializer.CreateSerializerContext(project, "Tester");

@@ -24,7 +24,7 @@ namespace Quavoria.Tests.Project
             PersistData.StoreToMedium();
 
             // nothing left in memory: an empty medium gives a new object
-            Use("LocalFile", "PersistanceFileFolder", Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString()));
+            TestMedium.UseNewFolder("QuavoriaTest");
             Assert.Equal(0, ObjectSerializer<StoredSettings>.Deserialize(instance).Rate);
 
             Use(type, setting, value);

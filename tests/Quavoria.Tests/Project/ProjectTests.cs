@@ -15,29 +15,21 @@ namespace Quavoria.Tests.Project
     [Collection("Persistence")]
     public class ProjectTests
     {
-        static void UseFolder(string folder)
-        {
-            ApplicationFile.SeaDict["PersistanceConnectionType"] = "LocalFile";
-            ApplicationFile.SeaDict["PersistanceFileFolder"] = folder;
-            TheAppObjectSerializer.CreateSerializerContext("QuavoriaTest", "Tester");
-        }
-
         [Fact]
         public void StoredObjectReadsBackFromMediumAndUnknownIsNew()
         {
-            string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
-            UseFolder(folder);
+            string folder = TestMedium.UseNewFolder("QuavoriaTest");
             ObjectSerializer<StoredSettings>.Serialize(new StoredSettings { InstanceName = "Ch0", Rate = 500 });
             PersistData.StoreToMedium();
             Assert.True(File.Exists(Path.Combine(folder, "QuavoriaTest", "Tester.xml")));
 
             // another medium: the in-memory copy is gone, a new object comes with that name
-            UseFolder(folder + "_empty");
+            TestMedium.UseNewFolder("QuavoriaTest");
             StoredSettings fresh = ObjectSerializer<StoredSettings>.Deserialize("Ch0");
             Assert.Equal("Ch0", fresh.InstanceName);
             Assert.Equal(0, fresh.Rate);
 
-            UseFolder(folder);
+            TestMedium.UseFolder(folder, "QuavoriaTest");
             Assert.Equal(500, ObjectSerializer<StoredSettings>.Deserialize("Ch0").Rate);
             Directory.Delete(folder, true);
         }
