@@ -9,9 +9,8 @@ namespace Quavoria.Project
     {
         public enum eConnectionType
         {
-            LocalFile = 0,
-            Database = 1,
-            Service = 2
+            Database,
+            Service
         }
 
         static public eConnectionType PersistanceConnectionType
@@ -19,16 +18,13 @@ namespace Quavoria.Project
             get
             {
                 eConnectionType type;
-                return Enum.TryParse(Setting("PersistanceConnectionType"), true, out type) ? type : eConnectionType.LocalFile;
+                return Enum.TryParse(Setting("PersistanceConnectionType"), true, out type) ? type : eConnectionType.Database;
             }
         }
 
         static public string PersistanceDbConnectionString { get { return Setting("PersistanceDbConnectionString"); } }
 
         static public string ServiceConnectionString { get { return Setting("ServiceConnectionString"); } }
-
-        // folder of the local file medium, empty for the user's application data folder
-        static internal string PersistanceFileFolder { get { return Setting("PersistanceFileFolder"); } }
 
         static private string Setting(string key)
         {

@@ -36,10 +36,6 @@ namespace Quavoria.Project
                     PersistanceStore = new PersistObjectXmlToIIS(connectionString);
                     break;
 
-                case (ConnectionStoreGeneral.eConnectionType.LocalFile):
-                    PersistanceStore = new PersistObjectXmlToFile(connectionString);
-                    break;
-
                 default:
                     break;
             }

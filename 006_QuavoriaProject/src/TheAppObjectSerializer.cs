@@ -22,10 +22,6 @@ namespace Quavoria.Project
                 case ConnectionStoreGeneral.eConnectionType.Service:
                     connectionString = ConnectionStoreGeneral.ServiceConnectionString;
                     break;
-
-                case ConnectionStoreGeneral.eConnectionType.LocalFile:
-                    connectionString = ConnectionStoreGeneral.PersistanceFileFolder;
-                    break;
             }
 
             m_objectSerializerContext = new ObjectSerializerContext(ConnectionStoreGeneral.PersistanceConnectionType, connectionString, applicationName, userName, format:eSerializationFormat.Xml, fullTypeName:true);

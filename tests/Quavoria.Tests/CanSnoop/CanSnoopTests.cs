@@ -18,7 +18,7 @@ namespace Quavoria.Tests.CanSnoop
         [Fact]
         public void ChannelSettingsStoredAtExitComeBackAtStart()
         {
-            string folder = TestMedium.UseNewFolder("CanSnoopTest");
+            TestMedium.UseNewUser("CanSnoopTest");
 
             // first start: nothing stored, so the channel starts off the bus at the default rates
             ChannelProcessingVM settings = ChannelProcessingVM.Create("Ch0");
@@ -36,19 +36,18 @@ namespace Quavoria.Tests.CanSnoop
             settings.Serialize();
             PersistData.StoreToMedium();
 
-            // the in-memory copy is gone after the store: the values come from the file
+            // the in-memory copy is gone after the store: the values come from the database
             ChannelProcessingVM read = ChannelProcessingVM.Create("Ch0");
             Assert.NotSame(settings, read);
             Assert.Equal(new object[] { "Ch0", true, true, true, false, true, false, false, true, "BITRATE_250k", "ARBITRATION_500k", "DATARATE_4M" },
                 new object[] { read.InstanceName, read.CanBusEnabled, read.IsCanFd, read.ReadMonitorActive, read.WriteMonitorActive, read.DecoderActive,
                     read.DecoderMonitorActive, read.ObdTimerActive, read.SequencerTimerActive, read.SelectedCanBitrate, read.SelecteFdArbitrationRate, read.SelectedFdDataRate });
-            Directory.Delete(folder, true);
         }
 
         [Fact]
         public void FrameSentOnChannel0IsRecordedAsWrittenThereAndReadOnChannel1()
         {
-            TestMedium.UseNewFolder("CanSnoopTest");
+            TestMedium.UseNewUser("CanSnoopTest");
             string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
             // the log of ChannelContainer's RecordController("Recording"), file chosen, record ticked
             RecordViewModel record = new RecordViewModel("Recording_ViewModel");

@@ -47,9 +47,8 @@ SIG_VALTYPE_ 2147484160 Ratio : 1;
         /// </summary>
         MDbcDecoder CreateDecoder()
         {
-            string folder = TestMedium.UseNewFolder("DsCanAnalysisTest");
-            Directory.CreateDirectory(folder);
-            string file = Path.Combine(folder, "activation.xml");
+            TestMedium.UseNewUser("DsCanAnalysisTest");
+            string file = Path.Combine(Path.GetTempPath(), System.Guid.NewGuid() + ".xml");
             File.WriteAllText(file, DbcParser.DbcStringToXml(Dbc, "test"));
 
             DbcXmlViewModel settings = new DbcXmlViewModel("Channel0");

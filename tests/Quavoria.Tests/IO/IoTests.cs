@@ -73,7 +73,7 @@ namespace Quavoria.Tests.IO
         [Fact]
         public void SerializedNameOpensAgainAndRevertBackDropsBrowsed()
         {
-            TestMedium.UseNewFolder("QuavoriaTest");
+            TestMedium.UseNewUser("QuavoriaTest");
             string instance = Guid.NewGuid().ToString();
             XmlFileReader reader = new XmlFileReader(instance);
             reader.FileName.Name = "first.xml";

@@ -109,7 +109,8 @@ namespace Quavoria.Tests.PribeFen
         [Fact]
         public void SequencerOnStartActionsSendRequestsAndMatchReplies()
         {
-            string folder = TestMedium.UseNewFolder("PribeFenTest");
+            TestMedium.UseNewUser("PribeFenTest");
+            string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
             string script = Path.Combine(folder, "sequence.xml");
             Directory.CreateDirectory(folder);
             new XElement("sequence",
@@ -232,7 +233,7 @@ BO_ 2147484672 MuxData: 8 Engine
         [Fact]
         public void ActiveSignalsWithAnApplicationSignalReachTheDecoder()
         {
-            TestMedium.UseNewFolder("PribeFenTest");
+            TestMedium.UseNewUser("PribeFenTest");
             DbcXmlController controller = new DbcXmlController("Decoder", null);
             Assert.True(controller.SetDbcXmlContent(DbcParser.DbcStringToXml(Dbc, "test")));
             // what the activation grid writes: Temp is active but has no application signal

@@ -9,42 +9,34 @@ namespace Quavoria.Tests.Project
     [Collection("Persistence")]
     public class PersistMediumTests
     {
-        static void Use(string type, string setting, string value)
-        {
-            ApplicationFile.SeaDict["PersistanceConnectionType"] = type;
-            ApplicationFile.SeaDict[setting] = value;
-            TheAppObjectSerializer.CreateSerializerContext("QuavoriaTest", "Tester");
-        }
-
-        static void StoredComesBack(string type, string setting, string value)
-        {
-            string instance = Guid.NewGuid().ToString();
-            Use(type, setting, value);
-            ObjectSerializer<StoredSettings>.Serialize(new StoredSettings { InstanceName = instance, Rate = 250 });
-            PersistData.StoreToMedium();
-
-            // nothing left in memory: an empty medium gives a new object
-            TestMedium.UseNewFolder("QuavoriaTest");
-            Assert.Equal(0, ObjectSerializer<StoredSettings>.Deserialize(instance).Rate);
-
-            Use(type, setting, value);
-            Assert.Equal(250, ObjectSerializer<StoredSettings>.Deserialize(instance).Rate);
-        }
-
         [Fact]
-        public void StoredInDatabaseComesBack()
+        public void StoredInServiceChosenInGenericXmlComesBack()
         {
-            StoredComesBack("Database", "PersistanceDbConnectionString",
-                "Provider=SQLOLEDB;Data Source=127.0.0.1;DATABASE=QuavoriaStorage;UID=quavoria;PWD=quavoria");
-        }
-
-        [Fact]
-        public void StoredInServiceComesBack()
-        {
+            string generic = Path.Combine(AppContext.BaseDirectory, "Generic.xml");
+            string shipped = File.ReadAllText(generic);
             SerializationService service = new SerializationService();
             service.Start();
-            StoredComesBack("Service", "ServiceConnectionString", service.Url);
-            service.Stop();
+            try
+            {
+                File.WriteAllText(generic, "<Generic><PersistanceConnectionType>Service</PersistanceConnectionType><ServiceConnectionString>"
+                    + service.Url + "</ServiceConnectionString></Generic>");
+                string user = TestMedium.UseNewUser("QuavoriaTest");
+                Assert.IsType<PersistObjectXmlToIIS>(TheAppObjectSerializer.Context.PersistanceStore);
+                ObjectSerializer<StoredSettings>.Serialize(new StoredSettings { InstanceName = "Ch0", Rate = 250 });
+                PersistData.StoreToMedium();
+
+                // another user: nothing of the first in memory or in the service
+                TestMedium.UseNewUser("QuavoriaTest");
+                Assert.Equal(0, ObjectSerializer<StoredSettings>.Deserialize("Ch0").Rate);
+
+                TheAppObjectSerializer.CreateSerializerContext("QuavoriaTest", user);
+                Assert.Equal(250, ObjectSerializer<StoredSettings>.Deserialize("Ch0").Rate);
+            }
+            finally
+            {
+                File.WriteAllText(generic, shipped);
+                service.Stop();
+            }
         }
     }
 }

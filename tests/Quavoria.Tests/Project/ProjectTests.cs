@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using Quavoria.Project;
 using Xunit;
 
@@ -16,22 +15,22 @@ namespace Quavoria.Tests.Project
     public class ProjectTests
     {
         [Fact]
-        public void StoredObjectReadsBackFromMediumAndUnknownIsNew()
+        public void StoredObjectReadsBackFromDatabaseAndUnknownIsNew()
         {
-            string folder = TestMedium.UseNewFolder("QuavoriaTest");
+            // the medium of the shipped Generic.xml
+            string user = TestMedium.UseNewUser("QuavoriaTest");
+            Assert.IsType<PersistObjectXmlToSqlServerDb>(TheAppObjectSerializer.Context.PersistanceStore);
             ObjectSerializer<StoredSettings>.Serialize(new StoredSettings { InstanceName = "Ch0", Rate = 500 });
             PersistData.StoreToMedium();
-            Assert.True(File.Exists(Path.Combine(folder, "QuavoriaTest", "Tester.xml")));
 
-            // another medium: the in-memory copy is gone, a new object comes with that name
-            TestMedium.UseNewFolder("QuavoriaTest");
+            // another user: the in-memory copy is gone, a new object comes with that name
+            TestMedium.UseNewUser("QuavoriaTest");
             StoredSettings fresh = ObjectSerializer<StoredSettings>.Deserialize("Ch0");
             Assert.Equal("Ch0", fresh.InstanceName);
             Assert.Equal(0, fresh.Rate);
 
-            TestMedium.UseFolder(folder, "QuavoriaTest");
+            TheAppObjectSerializer.CreateSerializerContext("QuavoriaTest", user);
             Assert.Equal(500, ObjectSerializer<StoredSettings>.Deserialize("Ch0").Rate);
-            Directory.Delete(folder, true);
         }
 
         [Fact]

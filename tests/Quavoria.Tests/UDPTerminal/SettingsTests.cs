@@ -13,7 +13,7 @@ namespace Quavoria.Tests.UDPTerminal
         [Fact]
         public void FirstStartHasLoopbackAndFreePortsAndStoredSettingsReadBack()
         {
-            string folder = TestMedium.UseNewFolder("UDPTerminal");
+            TestMedium.UseNewUser("UDPTerminal");
 
             Settings settings = Settings.Create("Default");
             Assert.Equal(IPAddress.Loopback, IPAddress.Parse(settings.Receiver));
@@ -27,12 +27,11 @@ namespace Quavoria.Tests.UDPTerminal
             settings.Serialize();
             PersistData.StoreToMedium();
 
-            // the in-memory copy is gone after the store: the values come from the file
+            // the in-memory copy is gone after the store: the values come from the database
             Settings read = Settings.Create("Default");
             Assert.NotSame(settings, read);
             Assert.Equal(new object[] { "Default", "eth1", "10.1.2.3", (ushort)4001, (ushort)4002 },
                 new object[] { read.InstanceName, read.Adapter, read.Receiver, read.SenderPort, read.ReceiverPort });
-            Directory.Delete(folder, true);
         }
     }
 }
