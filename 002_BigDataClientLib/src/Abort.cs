@@ -8,5 +8,6 @@ namespace BigDataClientLib
         public static Abort Read(Message.ReadBytes ReadBytes, MessageHeader mh)
         {
             return Message.Read<Abort>(ReadBytes, mh);
-        }    }
+        }
+    }
 }

@@ -17,7 +17,7 @@ namespace BigDataClientLib
 
         public static void Send<T>(T o, SendBytes SendBytes, eObjectEncoding encoding)
         {
-            byte[] body = Encoding.UTF8.GetBytes(o.Serialize());
+            byte[] body = Encoding.UTF8.GetBytes(JsonExtension.Serialize(o));
             if (encoding == eObjectEncoding.JSONARY)
             {
                 ByteBufferManager buffer = new ByteBufferManager();

@@ -10,5 +10,6 @@ namespace BigDataClientLib
         public static NewMode Read(Message.ReadBytes ReadBytes, MessageHeader mh)
         {
             return Message.Read<NewMode>(ReadBytes, mh);
-        }    }
+        }
+    }
 }

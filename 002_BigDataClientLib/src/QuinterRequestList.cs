@@ -12,5 +12,6 @@ namespace BigDataClientLib
         public static QuinterRequestList Read(Message.ReadBytes ReadBytes, MessageHeader mh)
         {
             return Message.Read<QuinterRequestList>(ReadBytes, mh);
-        }    }
+        }
+    }
 }

@@ -47,7 +47,7 @@ namespace BigDataClientLib
 
   public static class XmlExtension
   {
-    public static string Serialize<T>(T value)
+    public static string Serialize<T>(this T value)
     {
       if (value == null)
       {

@@ -17,7 +17,6 @@ namespace BigDataClientLib
         Service = 0,
         Console=1,
         DranovanAlyser=2,
-        SpotFileDataManager=3,
     }
 
     public enum eObjectEncoding

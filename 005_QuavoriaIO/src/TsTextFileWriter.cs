@@ -1,7 +1,8 @@
 /*
  * Writes a text file line by line from several threads (the read and write monitors of both
- * channels log through one writer): each line is written whole. Lines written while the file is
- * not open are dropped.
+ * channels log through one writer): each line is written whole and reaches the file at once, so
+ * nothing is lost when the program ends with the file open. Lines written while the file is not
+ * open are dropped.
  */
 using System;
 using System.IO;
@@ -32,7 +33,7 @@ namespace Quavoria.IO
 				Close();
 				try
 				{
-					m_sw = new StreamWriter(FileName.Name, false);
+					m_sw = new StreamWriter(FileName.Name, false) { AutoFlush = true };
 					return true;
 				}
 				catch (Exception e)

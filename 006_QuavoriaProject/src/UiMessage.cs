@@ -19,12 +19,19 @@ namespace Quavoria.Project
         }
 
         public delegate void OnUiMessageDelegate(string text, int type);
+        public delegate void OnUiDetailedMessageDelegate(string text, string detailedMessage, eType type);
 
         static private OnUiMessageDelegate m_monitors;
+        static private OnUiDetailedMessageDelegate m_detailedMonitors;
 
         public static void AttachMessageMonitor(OnUiMessageDelegate monitor)
         {
             m_monitors += monitor;
+        }
+
+        public static void AttachMessageMonitor(OnUiDetailedMessageDelegate monitor)
+        {
+            m_detailedMonitors += monitor;
         }
 
         public static void Display(string text, eType type)
@@ -38,6 +45,11 @@ namespace Quavoria.Project
             if (monitors != null)
             {
                 monitors(text + (string.IsNullOrWhiteSpace(detail) ? "" : "\n <" + detail + ">"), (int)type);
+            }
+            OnUiDetailedMessageDelegate detailedMonitors = m_detailedMonitors;
+            if (detailedMonitors != null)
+            {
+                detailedMonitors(text, detail, type);
             }
         }
 

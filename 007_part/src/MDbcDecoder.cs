@@ -184,11 +184,12 @@ namespace DsCanAnalysis
 
         /// <summary>
         /// Opens the decoder settings dialog offering the given application signals. Apply and OK
-        /// rebuild the tables and call the modification callback.
+        /// rebuild the tables and call the modification callback. The controller gets a new list on
+        /// each call, so the caller's list stays as it is.
         /// </summary>
         public void ChangeSettings(List<AppSignal> appSignals)
         {
-            m_dbcXmlController.SetApplicationSignals(appSignals);
+            m_dbcXmlController.SetApplicationSignals(new List<AppSignal>(appSignals));
             m_dbcXmlController.ChangeSettings();
         }
 

@@ -74,10 +74,8 @@ namespace Quavoria.PribeFen.DecoderSettings
 
         public void SetApplicationSignals(List<AppSignal> appSignalList)
         {
-            // a copy with "-" in front, so the caller's list stays as it is
-            List<AppSignal> applicationSignals = new List<AppSignal>(appSignalList);
-            applicationSignals.Insert(0, new AppSignal(-1, "-", ""));
-            m_dbcViewModel.ApplicationSignals = applicationSignals;
+            appSignalList.Insert(0, new AppSignal(-1, "-", ""));
+            m_dbcViewModel.ApplicationSignals = appSignalList;
 
             // update
             m_dbcViewModel.AnalyzeDbcFile();

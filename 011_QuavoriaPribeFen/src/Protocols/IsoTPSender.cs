@@ -15,7 +15,7 @@ namespace Quavoria.PribeFen.Protocols
         private int m_byteCountMf; // Overall byte count of message data
         private int m_dataIdx;      // Data buffer insert index
         private int m_sequenceNumber;   // seuqence number counter
-        private const int m_maxMessageSize = 4096;
+        private const int m_maxMessageSize = 4095;
         private byte[] m_dataBuffer;    // Buffer to hold data to send
         protected CanMessage m_outCanMsg;    // CAN message to send on the CAN bus
         private CanControl m_canControl;  // CAN control object

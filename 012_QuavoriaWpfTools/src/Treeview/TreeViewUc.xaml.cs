@@ -37,6 +37,7 @@ namespace Quavoria.WpfTools.Treeview
 
     private void OnClickItem(object sender, RoutedEventArgs e)
     {
+      ((SimpleBaseNode)((Button)sender).DataContext).IsSelected = true;
     }
   }
 }

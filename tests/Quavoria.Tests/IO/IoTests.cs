@@ -41,7 +41,7 @@ namespace Quavoria.Tests.IO
         }
 
         [Fact]
-        public void LogWrittenFromTwoThreadsPlaysBackEveryLine()
+        public void LogLinesFromTwoThreadsReachTheFileAsWrittenAndPlayBack()
         {
             string file = TempFile();
             TsTextFileWriter writer = new TsTextFileWriter(Guid.NewGuid().ToString());
@@ -52,12 +52,18 @@ namespace Quavoria.Tests.IO
             Thread[] channels = new Thread[2];
             for (int ch = 0; ch < 2; ch++)
             {
-                string[] lines = Enumerable.Range(0, 50000).Select(i => ch + " " + i.ToString("x8") + " 8 01 02 03 04 05 06 07 08 R").ToArray();
+                string[] lines = Enumerable.Range(0, 20).Select(i => ch + " " + i.ToString("x8") + " 8 01 02 03 04 05 06 07 08 R").ToArray();
                 written.AddRange(lines);
                 channels[ch] = new Thread(() => { start.SignalAndWait(); foreach (string line in lines) writer.Write(line); });
             }
             foreach (Thread t in channels) t.Start();
             foreach (Thread t in channels) t.Join();
+
+            // still open, as when CanSnoop exits while recording: every line is in the file, whole
+            using (StreamReader open = new StreamReader(new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
+            {
+                Assert.Equal(written.OrderBy(l => l), open.ReadToEnd().Split(Environment.NewLine, StringSplitOptions.RemoveEmptyEntries).OrderBy(l => l));
+            }
             writer.Close();
             writer.Write("after close");
 

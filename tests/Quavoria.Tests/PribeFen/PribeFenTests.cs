@@ -56,14 +56,16 @@ namespace Quavoria.Tests.PribeFen
                 IsoTP vehicleTp = new IsoTP("V", vehicle, 0x7DF, 0x7E0, 0x7E8, 0x7E8, (d, l) => atVehicle.Enqueue(d.Take(l).ToArray()));
 
                 byte[] request = { 0x09, 0x02 };
-                byte[] vin = Enumerable.Range(0, 40).Select(i => (byte)(0x30 + i)).ToArray();
+                byte[] reply = Enumerable.Range(0, 4096).Select(i => (byte)i).ToArray();
                 Assert.True(testerTp.SendData(request, request.Length, CanProtocol.eSendAddress.Logical));
                 WaitFor(() => atVehicle.Count == 1);
-                Assert.True(vehicleTp.SendData(vin, vin.Length, CanProtocol.eSendAddress.Physical));
+                // the first frame's 12-bit length field holds 4095 at most: 4096 bytes are refused
+                Assert.False(vehicleTp.SendData(reply, reply.Length, CanProtocol.eSendAddress.Physical));
+                Assert.True(vehicleTp.SendData(reply, 4095, CanProtocol.eSendAddress.Physical));
                 WaitFor(() => atTester.Count == 1);
 
                 Assert.Equal(request, atVehicle.Single());
-                Assert.Equal(vin, atTester.Single());
+                Assert.Equal(reply.Take(4095), atTester.Single());
             }
             finally
             {

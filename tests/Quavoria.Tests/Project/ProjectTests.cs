@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Quavoria.Project;
 using Xunit;
 
@@ -34,12 +35,16 @@ namespace Quavoria.Tests.Project
         }
 
         [Fact]
-        public void DisplayReachesMonitorWithType()
+        public void DisplayReachesBothMonitorsWithType()
         {
             UiMessageQueueContainer container = new UiMessageQueueContainer();
+            UiTimeStampMessageQueueContainer stamped = new UiTimeStampMessageQueueContainer();
             UiMessage.AttachMessageMonitor(container.OnUiMessageText);
-            UiMessage.Display("dbc attribute", UiMessage.eType.kError);
-            Assert.Contains("Error dbc attribute", container.MessageQueue.ToArray());
+            UiMessage.AttachMessageMonitor(stamped.OnUiMessageText);
+            UiMessage.Display("dbc attribute", "line 3", UiMessage.eType.kError);
+            Assert.Contains("Error dbc attribute\n <line 3>", container.MessageQueue.ToArray());
+            Assert.Contains(stamped.MessageQueue.ToArray().Cast<TimeStampedUiMessage>(),
+                m => m.Message == "dbc attribute\n <line 3>" && m.Style == UiMessage.eType.Error);
         }
 
         [Fact]
