@@ -39,7 +39,8 @@ namespace Quavoria.Tests.BigData
         static Selection Select(params string[] serials)
         {
             Selection selection = new Selection { SerialNumbers = serials.ToList(), ExportErrors = true };
-            selection.QuinterRequests.Add(new QuinterRequest { Quinter = new Quinter("m", "*", "*", "ch1", "Torque", "?") });
+            // the values come back JSONARY: JSON text, then the float block
+            selection.QuinterRequests.Add(new QuinterRequest { Quinter = new Quinter("m", "*", "*", "ch1", "Torque", "?"), Encoding = eObjectEncoding.JSONARY });
             return selection;
         }
 
@@ -153,28 +154,6 @@ namespace Quavoria.Tests.BigData
             Quinter quinter = new Quinter("M", "I", "P", "CH1", "Torque", "L");
             Assert.True(quinter.CompareQuinter(new Quinter("m", "*", "a?", "ch1", "TORQUE", "*")));
             Assert.False(quinter.CompareQuinter(new Quinter("M", "*", "*", "CH2", "Torque", "*")));
-        }
-
-        [Fact]
-        public void JsonaryMessageCarriesTheFloatBlockBack()
-        {
-            MasterValueClass vector = new MasterValueClass { Encoding = eObjectEncoding.JSONARY,
-                Vector = new Vector(2, 1, new float[] { 1.5f, -2 }, new Unit(), new Unit(), new List<float[]> { new float[] { 3, 4 } }, new List<string> { "upper" }) };
-            MasterValueClass polygon = new MasterValueClass { Encoding = eObjectEncoding.JSONARY,
-                Polygon2D = new Polygon2D(2, new List<Tuple<float, float>> { Tuple.Create(1f, 2f), Tuple.Create(3f, 4f) }, new Unit(), new Unit()) };
-            MemoryStream stream = new MemoryStream();
-            vector.Send(b => stream.Write(b, 0, b.Length));
-            polygon.Send(b => stream.Write(b, 0, b.Length));
-            stream.Position = 0;
-            Message.ReadBytes read = n => { byte[] b = new byte[n]; stream.Read(b, 0, n); return b; };
-
-            MessageHeader mh = MessageHeader.Read(read);
-            Assert.Equal(eObjectEncoding.JSONARY, mh.Encoding);
-            MasterValueClass back = MasterValueClass.Read(read, mh, false, true, "");
-            Assert.Equal(vector.Vector.Values, back.Vector.Values);
-            Assert.Equal(vector.Vector.Limits, back.Vector.Limits);
-            back = MasterValueClass.Read(read, MessageHeader.Read(read), false, true, "");
-            Assert.Equal(polygon.Polygon2D.Values, back.Polygon2D.Values);
         }
     }
 }

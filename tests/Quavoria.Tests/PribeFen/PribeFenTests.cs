@@ -115,9 +115,10 @@ namespace Quavoria.Tests.PribeFen
             string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
             string script = Path.Combine(folder, "sequence.xml");
             Directory.CreateDirectory(folder);
-            new XElement("sequence",
-                Action("ReadVin", 1, "09 02", "49 02 *"),
-                Action("ReadSerial", 2, "22 F1 8C", "62 F1 8C *")).Save(script);
+            // the VIN comes on its own CAN id, through the request's protocol (no protocol attribute on the response)
+            XElement readVin = Action("ReadVin", 1, "09 02", "49 02 *");
+            readVin.Element("response").SetAttributeValue("targetResponseCanId", "7E9");
+            new XElement("sequence", readVin, Action("ReadSerial", 2, "22 F1 8C", "62 F1 8C *")).Save(script);
             XmlFileReader chosen = new XmlFileReader("Seq_SequencerFileReader");
             chosen.FileName.Name = script;
             chosen.FileName.Serialize();
@@ -126,14 +127,14 @@ namespace Quavoria.Tests.PribeFen
             SequencerController sequencer = null;
             try
             {
-                // the unit answers the VIN request with several frames and rejects the serial number request
+                // the unit answers the VIN request with several frames from 7E9 and rejects the serial number request
                 ConcurrentQueue<string> requests = new ConcurrentQueue<string>();
-                IsoTP unit = null;
+                IsoTP unit = null, vinSender = new IsoTP("Vin", c1, 0x7E0, 0x7E0, 0x7E9, 0x7E9);
                 unit = new IsoTP("Unit", c1, 0x7E0, 0x7E0, 0x7E8, 0x7E8, (d, l) =>
                 {
                     requests.Enqueue(BitConverter.ToString(d, 0, l));
                     byte[] reply = d[0] == 0x09 ? new byte[] { 0x49, 0x02, 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11, 12 } : new byte[] { 0x7F, 0x22, 0x31 };
-                    unit.SendData(reply, reply.Length, CanProtocol.eSendAddress.Physical);
+                    (d[0] == 0x09 ? vinSender : unit).SendData(reply, reply.Length, CanProtocol.eSendAddress.Physical);
                 });
                 sequencer = new SequencerController("Seq", c0);
 
@@ -161,15 +162,6 @@ namespace Quavoria.Tests.PribeFen
                 new XElement("request", request),
                 new XElement("response", new XAttribute("type", "acknowlege"), reply),
                 new XElement("response", new XAttribute("type", "error"), "7F *"));
-        }
-
-        [Fact]
-        public void ResponseOnItsOwnCanIdTakesTheRequestProtocol()
-        {
-            XElement action = Action("ReadVin", 1, "09 02", "49 02 *");
-            action.Element("response").SetAttributeValue("targetResponseCanId", "7E9");
-            // no protocol attribute on the response: it is the request's, not a definition error
-            new Quavoria.PribeFen.Sequencer.Action("Seq", action, null);
         }
 
         [Fact]

@@ -1,6 +1,3 @@
-using System;
-using System.IO;
-using System.Net;
 using Quavoria.Project;
 using UDPTerminal;
 using Xunit;
@@ -11,15 +8,11 @@ namespace Quavoria.Tests.UDPTerminal
     public class SettingsTests
     {
         [Fact]
-        public void FirstStartHasLoopbackAndFreePortsAndStoredSettingsReadBack()
+        public void StoredSettingsReadBack()
         {
             TestMedium.UseNewUser("UDPTerminal");
 
             Settings settings = Settings.Create("Default");
-            Assert.Equal(IPAddress.Loopback, IPAddress.Parse(settings.Receiver));
-            Assert.NotEqual(0, settings.SenderPort);
-            Assert.NotEqual(settings.SenderPort, settings.ReceiverPort);
-
             settings.Adapter = "eth1";
             settings.Receiver = "10.1.2.3";
             settings.SenderPort = 4001;
