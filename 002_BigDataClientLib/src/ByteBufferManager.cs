@@ -192,6 +192,7 @@ namespace BigDataClientLib
                     {
                         foreach (List<Tuple<float, float>> limit in mvc.Polygon2D.Limits)
                         {
+                            val = new float[limit.Count * 2];
                             ind2 = 0;
                             foreach (Tuple<float, float> t in limit)
                             {
@@ -226,6 +227,7 @@ namespace BigDataClientLib
                     {
                         foreach (List<Tuple<float, float>> limit in mvc.Polygon2D.Limits)
                         {
+                            val = new float[limit.Count * 2];
                             ind2 = 0;
                             foreach (Tuple<float, float> t in limit)
                             {
