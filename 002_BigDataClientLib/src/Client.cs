@@ -32,6 +32,10 @@ namespace BigDataClientLib
 
     protected void ConnectSocket()
     {
+      if (socket != null)
+      {
+        socket.Close();
+      }
       socket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
       socket.Connect(IPEndPoint);
       baseSocket = new BaseSocket(socket);
