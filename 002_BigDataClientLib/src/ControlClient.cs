@@ -13,8 +13,11 @@ namespace BigDataClientLib
     }
     public override void Disconnect()
     {
-      EndOfCommunication eoc = new EndOfCommunication();
-      eoc.Send(baseSocket.Send);
+      if (Connected())
+      {
+        EndOfCommunication eoc = new EndOfCommunication();
+        eoc.Send(baseSocket.Send);
+      }
       base.Disconnect();
     }
     private void OnUiMessageText(string clientId, string message, UiMessage.eType mType, bool delegateMessageToClient = false)
