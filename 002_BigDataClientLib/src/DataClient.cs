@@ -97,7 +97,7 @@ namespace BigDataClientLib
                 messageHeader = MessageHeader.Read(baseSocket.Read);
                 errorList = ErrorList.Read(baseSocket.Read, messageHeader);
               }
-              if (SetErrorList)
+              if (SetErrorList && ClientType == eClientType.LiveData)
               {
                 ErrorList setModeErrorList;
                 OnNewMode(valuesOnNewMode, newMode.Name, errorList, out setModeErrorList);
@@ -121,7 +121,7 @@ namespace BigDataClientLib
                 messageHeader = MessageHeader.Read(baseSocket.Read);
                 endErrorList = ErrorList.Read(baseSocket.Read, messageHeader);
               }
-              if (SetErrorList)
+              if (SetErrorList && ClientType == eClientType.LiveData)
               {
                 ErrorList setEndErrorList;
                 OnEndOfTest(endValues, endErrorList, out setEndErrorList);
