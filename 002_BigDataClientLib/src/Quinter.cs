@@ -137,7 +137,10 @@ namespace BigDataClientLib
 
         public override int GetHashCode()
         {
-            return Channel.GetHashCode() + Instrument.GetHashCode() + InstrumentParam.GetHashCode() + Location.GetHashCode() + Mode.GetHashCode() + Signal.GetHashCode();
+            // A wildcard field in a pattern matches any value, and other fields compare without
+            // case, so no field can feed the hash without splitting instances that Equals treats
+            // as equal.
+            return 0;
         }
 
         public static bool operator ==(Quinter lhs, Quinter rhs)
