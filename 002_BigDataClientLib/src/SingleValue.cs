@@ -45,6 +45,8 @@ namespace BigDataClientLib
             Value = value;
             Unit = unit;
             Encoding = encoding;
+            Limits = new List<float>();
+            LimitNames = new List<string>();
         }
 
         public SingleValue(Unit unit, float value, List<float> limits, List<string> limitNames , 
