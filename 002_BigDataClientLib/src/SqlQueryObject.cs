@@ -184,7 +184,7 @@ namespace BigDataClientLib
             this.TopN= selection.TopN;
             this.TypeIds=selection.TypeIds;
             this.MinPkIdent = selection.MinPkIdent;
-            this.Line= selection.Line;
+            if (!string.IsNullOrEmpty(selection.Line)) this.Line = selection.Line;
             this.MinPkIdentNumber = selection.MinPkIdentNumber;
         }
 
