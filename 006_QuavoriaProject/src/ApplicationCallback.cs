@@ -32,7 +32,7 @@ namespace Quavoria.Project
 
             public void CallDelegates(Object tag)
             {
-                foreach (ApplicationCallbackDelegate i in m_CbList)
+                foreach (ApplicationCallbackDelegate i in m_CbList.ToArray())
                 {
                     i(tag);
                 }
