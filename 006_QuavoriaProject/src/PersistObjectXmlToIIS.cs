@@ -66,7 +66,7 @@ namespace Quavoria.Project
 
             try
             {
-                var client = new WebClient();
+                using var client = new WebClient();
                 var translatedStorageClass = HttpUtility.UrlEncode(storageClass);
                 client.QueryString.Add("Application", HttpUtility.UrlEncode(application));
                 client.QueryString.Add("User", HttpUtility.UrlEncode(user));
@@ -74,7 +74,7 @@ namespace Quavoria.Project
                 client.QueryString.Add("Instance", HttpUtility.UrlEncode(instance));
                 client.Headers.Add("Content-type: text/xml;charset=utf-8");
 
-                var stream = client.OpenRead(ConnectionString);
+                using var stream = client.OpenRead(ConnectionString);
                 var ser = new DataContractSerializer(typeof(SerObject));
                 var serObj = (SerObject)ser.ReadObject(stream);
 
