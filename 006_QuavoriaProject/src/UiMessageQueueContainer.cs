@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Threading;
 
 
 namespace Quavoria.Project
@@ -62,7 +63,7 @@ namespace Quavoria.Project
             if (m_messageQueue.Count >= cMaxQueLines)
                 return;
 
-            var mess = new TimeStampedUiMessage(m_id++, DateTime.Now,
+            var mess = new TimeStampedUiMessage(Interlocked.Increment(ref m_id) - 1, DateTime.Now,
                 text + (string.IsNullOrWhiteSpace(detailedMessage) ? "" : "\n <" + detailedMessage + ">"), style);
             m_messageQueue.Enqueue(mess);
         }
