@@ -2714,7 +2714,13 @@ internal partial class Module1
 	internal unsafe static Standard.NativeBlock8AU* AssignDecoderCbHolder(Standard.NativeBlock8AU* self, Standard.NativeBlock8AU* other)
 	{
 		Standard.NativeBlock8AU* holder = self;
+		long previous = *(long*)holder;
 		CopyDecoderCb((UnmanagedDecoderCb*)holder, (UnmanagedDecoderCb*)other);
+		if (previous != 0L)
+		{
+			GCHandle previousHandle = (GCHandle)new IntPtr(previous);
+			previousHandle.Free();
+		}
 		return self;
 	}
 
