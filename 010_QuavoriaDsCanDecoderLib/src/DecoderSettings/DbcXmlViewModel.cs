@@ -126,7 +126,7 @@ namespace Quavoria.DsCanDecoderLib.DecoderSettings
 
         public string GetDbcXmlContent()
         {
-            return m_dbcContent.ToString();
+            return m_dbcContent != null ? m_dbcContent.ToString() : string.Empty;
         }
 
         public void SaveSettings()
