@@ -47,10 +47,14 @@ namespace Quavoria.PribeFen
 				} catch(FormatException )
 				{
 					UiMessage.Display("CanConvert invalid byte :  " + token, UiMessage.eType.Error);
+					guid = new Guid(b);
+					return eResult.Error;
 				} catch (OverflowException )
 				{
 					UiMessage.Display("CanConvert invalid byte :  " + token, UiMessage.eType.Error);
 					Console.WriteLine("'{0}' is greater than {1} or less than {2}.",token,Byte.MaxValue,Byte.MinValue);
+					guid = new Guid(b);
+					return eResult.Error;
 				}
 				b[i-start] = v;
 			}
