@@ -201,7 +201,7 @@ namespace Quavoria.PribeFen.DecoderSettings
         /*****************************************************************************************/
         public string GetDbcXmlContent()
         {
-            return m_dbcContent.ToString();
+            return m_dbcContent != null ? m_dbcContent.ToString() : string.Empty;
         }
 
         /*****************************************************************************************/
