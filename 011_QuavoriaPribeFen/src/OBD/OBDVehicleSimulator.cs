@@ -88,7 +88,7 @@ namespace Quavoria.PribeFen.OBD
                 else
                 {
                     m_message[m_dataStartIdx] = (byte)(intValue & 0xFF);
-                    sendLength += 3;
+                    sendLength += 1;
                 }
 
                 m_vehicleObdConnection.SendData(m_message, sendLength, CanProtocol.eSendAddress.Physical);
