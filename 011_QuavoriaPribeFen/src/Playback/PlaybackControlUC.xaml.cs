@@ -2,8 +2,10 @@
  * Turns the two button clicks into control actions and passes them to the callback given to Bind.
  * Until Bind is called, a click only changes the playback button's label.
  */
+using System;
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Threading;
 
 namespace Quavoria.PribeFen.Playback
 {
@@ -23,11 +25,15 @@ namespace Quavoria.PribeFen.Playback
 
 		void PlaybackBtn_Click(object sender, RoutedEventArgs e)
 		{
-			((Button)sender).Content = "Playing";
+			Button button = (Button)sender;
+			button.Content = "Playing";
 			// The callback runs before the label is set back, so "Playing" stays until it returns.
-			if (m_onControlAction != null)
-				m_onControlAction(PlaybackController.eControlAction.DoPlayback);
-			((Button)sender).Content = "Playback";
+			Dispatcher.BeginInvoke(DispatcherPriority.Background, new Action(() =>
+			{
+				if (m_onControlAction != null)
+					m_onControlAction(PlaybackController.eControlAction.DoPlayback);
+				button.Content = "Playback";
+			}));
 		}
 
 		void OpenFileDlgBtn_Click(object sender, RoutedEventArgs e)
