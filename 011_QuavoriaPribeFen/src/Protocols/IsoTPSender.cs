@@ -153,15 +153,32 @@ namespace Quavoria.PribeFen.Protocols
         /// <returns></returns>
         protected bool OnReceiveFlowControl(CanMessage cm)
         {
+            if ((cm.data[0] & 0xf0) != 0x30)                    // not a flow control frame
+                return false;
+            int flowStatus = cm.data[0] & 0x0f;
+            if (flowStatus == 1)                                // wait: expect another flow control frame
+                return true;
+            if (flowStatus != 0)                                // overflow or invalid: abort
+            {
+                AbortConnection();
+                return true;
+            }
+            int blockSize = cm.data[1];
+            int stMin = cm.data[2];
+            int sepMs = stMin <= 0x7f ? stMin : ((stMin >= 0xf1 && stMin <= 0xf9) ? 1 : 0x7f);
             // For all message segments
             int segmentCount = m_byteCountMf / 7;
             for (int i = 0; i < segmentCount + 1; i++)              // send n+1 frames
             {
+                if (i > 0 && sepMs > 0)
+                    System.Threading.Thread.Sleep(sepMs);
                 if (SendMultiFrameMessage() == true)               // last frame?
                 {
                     m_status = eStatus.readyToSendFirstFrame;
                     return true;
                 }
+                if (blockSize != 0 && i + 1 >= blockSize)          // block done: wait for next flow control
+                    return true;
             }
             m_status = eStatus.readyToSendFirstFrame;
             return true;
