@@ -329,6 +329,7 @@ namespace Quavoria.PribeFen.Protocols
             m_partnersCanId = rxTxId.RxId;
 
             m_applicationType = icm.data[6];
+            m_partnersLogicalAddress = icm.canId - CanBaseId;
 
             CanMessage cm = new CanMessage();
 
@@ -431,7 +432,7 @@ namespace Quavoria.PribeFen.Protocols
                 return false;
             }
             m_maxTelegramBeforeAcknowledge &= 0xf;
-            m_maxTelegramBeforeAcknowledge = m_maxTelegramBeforeAcknowledge > cm.data[1] ? m_maxTelegramBeforeAcknowledge : cm.data[1];
+            m_maxTelegramBeforeAcknowledge = m_maxTelegramBeforeAcknowledge < cm.data[1] ? m_maxTelegramBeforeAcknowledge : cm.data[1];
             m_timeOutForAcknowledgeTelegrams.Min(new Tp20TimerValue(cm.data[2]));
             m_minimalTimeBetweenSendTelegrams.Max(new Tp20TimerValue(cm.data[4]));
 
