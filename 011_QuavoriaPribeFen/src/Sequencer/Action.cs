@@ -284,15 +284,15 @@ namespace Quavoria.PribeFen.Sequencer
             }
 
             // timeout ?
-            if( i >= (maxRuns -1))
+            if( i >= maxRuns && m_actionState == e_actionState.sendingRequest)
             {
-                m_actionState = e_actionState.failed;
+                m_actionState = e_actionState.timedout;
             }
             else if (ShutDown)
                 m_actionState = e_actionState.idle; // if the application shutted down, all periodic actions are shutted down without acknowledge
 
             // indicate a fault by opening a UiMessage
-            if (m_actionState == e_actionState.rejected || m_actionState == e_actionState.failed)
+            if (m_actionState == e_actionState.rejected || m_actionState == e_actionState.failed || m_actionState == e_actionState.timedout)
                 UiMessage.Display(string.Format("Executing  {0} {1}", Task, m_actionState.ToString()), UiMessage.eType.INFO);
 
             // don't try a retry
