@@ -101,6 +101,7 @@ namespace Quavoria.PribeFen.Sequencer
 		public void StopTimer()
 		{
 			m_sequencerTaskObject.Enabled = false;
+			Thread.MemoryBarrier();
 			while(true) {
 				if(m_sequencerTaskObject.IsDisabled) break;
 				Thread.Sleep(10);
@@ -167,6 +168,8 @@ namespace Quavoria.PribeFen.Sequencer
 						Int32 i = WaitHandle.WaitAny(stto.m_waitHandles);
 					}
 					stto.IsDisabled = false;
+					Thread.MemoryBarrier();
+					if(!stto.Enabled && !stto.DoShutdown) continue;
 					if(stto.DoShutdown) {
 						stto.HasShutdown=true;
 						return;
