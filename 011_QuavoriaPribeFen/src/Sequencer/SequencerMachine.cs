@@ -167,7 +167,8 @@ namespace Quavoria.PribeFen.Sequencer
             int i = 0;
             // Find all Elements with the attribute active=true  and the attribute activationmode = "onStart" which indicates to execute this action on start of the tool           
             var validActions = from n in content.Elements("action")
-                               where ((XElement)n.Element("activation")).Attribute("active")      != null
+                               where n.Element("activation") != null
+                                &&    ((XElement)n.Element("activation")).Attribute("active")      != null
                                 &&    ((XElement)n.Element("activation")).Attribute("active").Value.ToLower() == "true" 
                                 &&    ((XElement)n.Element("activation")).Attribute("sequence")    != null
                                 &&    ((XElement)n.Element("activation")).Attribute("mode")    != null
@@ -201,7 +202,8 @@ namespace Quavoria.PribeFen.Sequencer
             // Find all Elements with the attribute 'active' = true  and the attribute 'activationmode' = "regularly" 
             int i = 0;
             var validActions = from n in content.Elements("action")
-                               where ((XElement)n.Element("activation")).Attribute("active")      != null
+                               where n.Element("activation") != null
+                                &&    ((XElement)n.Element("activation")).Attribute("active")      != null
                                 &&    ((XElement)n.Element("activation")).Attribute("active").Value.ToLower() == "true" 
                                 &&    ((XElement)n.Element("activation")).Attribute("mode")    != null
                                 &&    ((XElement)n.Element("activation")).Attribute("mode").Value    == "regularly"
