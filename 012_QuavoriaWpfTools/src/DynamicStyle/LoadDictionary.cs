@@ -13,7 +13,7 @@ namespace Quavoria.WpfTools.DynamicStyle
             string dictionaryFullFilename = appFolderName + "\\Resources\\" + xamlDictFileName;
             if (File.Exists(dictionaryFullFilename))
             {
-                using (FileStream fs = new FileStream(@dictionaryFullFilename, FileMode.Open))
+                using (FileStream fs = new FileStream(@dictionaryFullFilename, FileMode.Open, FileAccess.Read))
                 {
                     ResourceDictionary rd = (ResourceDictionary)XamlReader.Load(fs);
                     frameworkResources.MergedDictionaries.Clear();
