@@ -71,7 +71,7 @@ namespace Quavoria.WpfTools.Monitor
       if (m_tsMonitor.QueueLength == TsMonitor.eQueueLength.All)
       {
         m_tsMonitor.QueueLength = TsMonitor.eQueueLength.Some;
-        if (OnPauseCommandCb != null) OnPauseCommandCb(false);
+        if (OnPauseCommandCb != null) OnPauseCommandCb(!m_tsMonitor.Active);
       }
       else
       {
