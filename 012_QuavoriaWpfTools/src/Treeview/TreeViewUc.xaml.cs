@@ -29,6 +29,8 @@ namespace Quavoria.WpfTools.Treeview
 
     private void ExpandTreeBtn_Click(object sender, RoutedEventArgs e)
     {
+      if (m_topTreeNode == null)
+        return;
       m_allChildrenExpanded = !m_allChildrenExpanded;
       m_topTreeNode.SetAllChildrensExpandMode(m_allChildrenExpanded);
       ((Button)sender).Content = m_allChildrenExpanded ? "C" : "E";
