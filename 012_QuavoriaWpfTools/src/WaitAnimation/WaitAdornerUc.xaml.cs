@@ -72,9 +72,11 @@ namespace Quavoria.WpfTools.WaitAnimation
         {
             if (!m_waitWindowAboutToLoad) { return; }
 
-            if (!m_waitWindowLoaded)
+            while (!m_waitWindowLoaded && waitWindowThread.IsAlive)
                 // give the window some time to load -- we do this to prevent trying to shut the window down before it's even had a chance to load
                 Thread.Sleep(20);
+
+            if (!m_waitWindowLoaded) { return; }
 
             // if we close the window from the parent thread, it will crash for obvious reasons
             // so we have to invoke it to the thread that's running it
