@@ -25,6 +25,11 @@ namespace Quavoria.CanDbcLib
             bool doShowTree, ShowTree showTree)
         {
             convertFile.Read();
+            if (convertFile.Content == null)
+            {
+                m_tsMonitor.PrintLine("Could not read DBC file");
+                return null;
+            }
 
             // Create the input stream, lexer and token stream.
             ANTLRStringStream input = new ANTLRStringStream(convertFile.Content);
