@@ -310,7 +310,7 @@ using System.CodeDom.Compiler;
 		        DebugLocation(307, 31);
 		        /* action */
 		        {
-		            parent.Add(new XElement("Version", new XAttribute("Name", val)));
+		            parent.Add(new XElement("Version", new XAttribute("Name", val ?? string.Empty)));
 		        }
 		    }
 		    catch ( RecognitionException re ) 
@@ -737,7 +737,7 @@ using System.CodeDom.Compiler;
 		        DebugLocation(341, 39);
 		        /* action */
 		        {
-		            parent.Add(new XAttribute("Transmitter", transmitter));
+		            parent.Add(new XAttribute("Transmitter", transmitter ?? string.Empty));
 		        }
 		    }
 		    catch ( RecognitionException re ) 
@@ -1552,7 +1552,7 @@ using System.CodeDom.Compiler;
 		                DebugLocation(413, 4);
 		                /* action */
 		                {
-		                    parent.Add(new XAttribute("Unit", unit));
+		                    parent.Add(new XAttribute("Unit", unit ?? string.Empty));
 		                }
 		            }
 		        }
@@ -1602,7 +1602,7 @@ using System.CodeDom.Compiler;
 		                DebugLocation(418, 4);
 		                /* action */
 		                {
-		                    parent.Add(new XAttribute("Receiver", receiver));
+		                    parent.Add(new XAttribute("Receiver", receiver ?? string.Empty));
 		                }
 		            }
 		        }
