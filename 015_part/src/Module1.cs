@@ -501,7 +501,7 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     internal unsafe static extern void __ExceptionPtrDestroy(void* _P);
 
-    [DllImport("AtlVariant.obj", EntryPoint = "VariantClear", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("AtlVariant.obj", EntryPoint = "VariantCopy", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal unsafe static extern int VariantCopy(tagVARIANT* A_0, tagVARIANT* A_1);
