@@ -400,8 +400,10 @@ namespace ParamDb
 
                 GenralCompatibility(ref querySet);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                System.Diagnostics.Trace.WriteLine("Net-ParamDb-Module: Exception in GeneralQuery");
+                System.Diagnostics.Trace.WriteLine("Net-ParamDb-Module: " + ex.ToString());
             }
             finally
             {
@@ -861,8 +863,10 @@ namespace ParamDb
 
                 CandidateCompatibility(ref querySet);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                System.Diagnostics.Trace.WriteLine("Net-ParamDb-Module: Exception in CandidateQuery");
+                System.Diagnostics.Trace.WriteLine("Net-ParamDb-Module: " + ex.ToString());
             }
             finally
             {
@@ -883,9 +887,10 @@ namespace ParamDb
             }
 
             QuerySet querySet = new QuerySet();
+            OleDbConnection DbCon = null;
             try
             {
-                OleDbConnection DbCon = new OleDbConnection(ConnectionString);
+                DbCon = new OleDbConnection(ConnectionString);
                 OleDbCommand cmd = new OleDbCommand();
                 cmd.Connection = DbCon;
                 cmd.CommandTimeout = 360;
@@ -957,10 +962,37 @@ namespace ParamDb
                 }
                 DbCon.Close();
             }
-            catch (Exception)
-            { }
+            catch (Exception ex)
+            {
+                System.Diagnostics.Trace.WriteLine("Net-ParamDb-Module: Exception in GetQueryHasch");
+                System.Diagnostics.Trace.WriteLine("Net-ParamDb-Module: " + ex.ToString());
+                if (DbCon != null)
+                {
+                    DbCon.Close();
+                }
+            }
 
-            return querySet.dataSet.GetHashCode();
+            return GetDataSetHash(querySet.dataSet);
+        }
+
+        private static int GetDataSetHash(DataSet dataSet)
+        {
+            unchecked
+            {
+                int hash = 17;
+                foreach (DataTable table in dataSet.Tables)
+                {
+                    hash = hash * 31 + table.TableName.GetHashCode();
+                    foreach (DataRow row in table.Rows)
+                    {
+                        foreach (object item in row.ItemArray)
+                        {
+                            hash = hash * 31 + (item == null ? 0 : item.ToString().GetHashCode());
+                        }
+                    }
+                }
+                return hash;
+            }
         }
         #endregion
     }
