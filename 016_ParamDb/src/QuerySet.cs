@@ -23,10 +23,12 @@ namespace ParamDb
             {
                 if (File.Exists(fileName))
                     File.Delete(fileName);
-                FileStream f = new FileStream(fileName, FileMode.Create);
-                dataSet.RemotingFormat = serial_format;
-                dataSet.WriteXml(f, XmlWriteMode.WriteSchema);
-                f.Close();
+                using (FileStream f = new FileStream(fileName, FileMode.Create))
+                {
+                    dataSet.RemotingFormat = serial_format;
+                    dataSet.WriteXml(f, XmlWriteMode.WriteSchema);
+                    f.Close();
+                }
                 return true;
             }
             catch (Exception ex)
@@ -42,13 +44,15 @@ namespace ParamDb
                 return true;
             try
             {
-                FileStream f = new FileStream(fileName, FileMode.Open);
-                dataSet.Clear();
-                dataSet.RemotingFormat = serial_format;
-                DataSet loaded = new DataSet();
-                loaded.ReadXml(f, XmlReadMode.ReadSchema);
-                dataSet = loaded;
-                f.Close();
+                using (FileStream f = new FileStream(fileName, FileMode.Open))
+                {
+                    dataSet.RemotingFormat = serial_format;
+                    DataSet loaded = new DataSet();
+                    loaded.ReadXml(f, XmlReadMode.ReadSchema);
+                    dataSet.Clear();
+                    dataSet = loaded;
+                    f.Close();
+                }
                 return true;
             }
             catch (Exception ex)
