@@ -394,7 +394,7 @@ internal partial class Module1
   internal static unsafe bool IsQuinterGreater(CQuinterMFC* a, CQuinterMFC* o) => IsQuinterLess(o, a);
 
   [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-  internal static unsafe bool IsQuinterNotEqual(CQuinterMFC* a, CQuinterMFC* o) => (!IsQuinterLess(o, a) ? 1 : 0) != 0;
+  internal static unsafe bool IsQuinterNotEqual(CQuinterMFC* a, CQuinterMFC* o) => (IsQuinterLess(a, o) || IsQuinterLess(o, a) ? 1 : 0) != 0;
 
   [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
   internal static unsafe bool IsQuinterNotLess(CQuinterMFC* a, CQuinterMFC* o) => (!IsQuinterLess(a, o) ? 1 : 0) != 0;
