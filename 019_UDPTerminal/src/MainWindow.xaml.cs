@@ -112,11 +112,11 @@ namespace UDPTerminal
 
         private void Button_Click_Send(object sender, RoutedEventArgs e)
         {
-            IPEndPoint ep = new IPEndPoint(IPAddress.Parse(settings.Receiver), (int)settings.ReceiverPort);
             byte[] datagram = Encoding.ASCII.GetBytes(Message.Text);
             try
             {
-                udpSender.SendAsync(datagram, datagram.Length, ep);
+                IPEndPoint ep = new IPEndPoint(IPAddress.Parse(settings.Receiver), (int)settings.ReceiverPort);
+                udpSender.Send(datagram, datagram.Length, ep);
             }
             catch (Exception ex)
             {
@@ -126,7 +126,7 @@ namespace UDPTerminal
 
         private void ComboBox_SelectionChanged_Adapter(object sender, SelectionChangedEventArgs e)
         {
-            settings.Adapter = Adapter.Text;
+            settings.Adapter = Adapter.SelectedItem as string;
         }
 
 		private void Listen_Checked(object sender, RoutedEventArgs e)
@@ -141,10 +141,18 @@ namespace UDPTerminal
                 {
                     if (udpReceiver != null) udpReceiver.Close();
                     IPEndPoint localEP = new IPEndPoint(ip.Address, (int)settings.SenderPort);
-                    udpReceiver = new UdpClient(localEP);
-                    udpReceiver.Connect(IPAddress.Parse(settings.Receiver), (int)settings.ReceiverPort);
-                    receiverThread = new Thread(Receive);
-                    receiverThread.Start();
+                    try
+                    {
+                        udpReceiver = new UdpClient(localEP);
+                        udpReceiver.Connect(IPAddress.Parse(settings.Receiver), (int)settings.ReceiverPort);
+                        UdpClient client = udpReceiver;
+                        receiverThread = new Thread(() => Receive(client));
+                        receiverThread.Start();
+                    }
+                    catch (Exception ex)
+                    {
+                        Console.WriteLine(ex.ToString());
+                    }
                     break; 
                 }
             }
@@ -165,16 +173,16 @@ namespace UDPTerminal
 
         private delegate void receiverDelegate();
 
-        private void Receive()
+        private void Receive(UdpClient client)
         {
             while (true)
             {
                 IPEndPoint ep = new IPEndPoint(IPAddress.Any, 0); 
                 try
                 {
-                    byte[] data = udpReceiver.Receive(ref ep); // blocks until a message returns on this socket
+                    byte[] data = client.Receive(ref ep); // blocks until a message returns on this socket
                     if (data.Length == 0)
-                        return; // closed
+                        continue; // empty datagram
                     string result = Encoding.ASCII.GetString(data);
                     System.Windows.Threading.DispatcherOperation res = Dispatcher.BeginInvoke(System.Windows.Threading.DispatcherPriority.Normal, new Action<string>(this.SetText), result);
                 }
