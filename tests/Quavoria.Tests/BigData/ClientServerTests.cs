@@ -67,6 +67,13 @@ namespace Quavoria.Tests.BigData
         }
 
         [Fact]
+        public void QueryKeepsTheConfiguredLineUnlessTheSelectionNamesOne()
+        {
+            Assert.Equal("L1", new SqlQueryObject(new SqlQueryConfig { Line = "L1" }, Select("A")).Line);
+            Assert.Equal("L2", new SqlQueryObject(new SqlQueryConfig { Line = "L1" }, new Selection { Line = "L2" }).Line);
+        }
+
+        [Fact]
         public void SequentialGetterProcessesEachArchiveThenEndsOnce()
         {
             TCPServer server = Start(Test(1, "A"), Test(2, "A"));

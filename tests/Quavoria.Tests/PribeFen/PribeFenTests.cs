@@ -74,6 +74,33 @@ namespace Quavoria.Tests.PribeFen
             }
         }
 
+        [Fact]
+        public void IsoTpSenderHoldsConsecutiveFramesWhileThePartnerAsksToWait()
+        {
+            CanControl tester = OnBus(0), vehicle = OnBus(1);
+            try
+            {
+                ConcurrentQueue<byte> pcis = new ConcurrentQueue<byte>();
+                tester.AddCanReadback(cm => { if (cm.canId == 0x7E8) pcis.Enqueue(cm.data[0]); return false; });
+                IsoTPSender sender = new IsoTPSender("V", vehicle, 0x7E0, 0x7E8, 0x7E8, false);
+                Assert.True(sender.SendData(Enumerable.Range(0, 14).Select(i => (byte)i).ToArray(), 14, CanProtocol.eSendAddress.Physical));
+                WaitFor(() => pcis.Count == 1);
+
+                // flow control "wait": no consecutive frame until "clear to send"
+                tester.Send(new CanMessage(new byte[] { 0x31, 0, 0, 0, 0, 0, 0, 0 }) { canId = 0x7E0, length = 8 });
+                Thread.Sleep(200);
+                Assert.Single(pcis);
+                tester.Send(new CanMessage(new byte[] { 0x30, 0, 0, 0, 0, 0, 0, 0 }) { canId = 0x7E0, length = 8 });
+                WaitFor(() => pcis.Count == 3);
+                Assert.Equal(new byte[] { 0x10, 0x21, 0x22 }, pcis);
+            }
+            finally
+            {
+                tester.Stop();
+                vehicle.Stop();
+            }
+        }
+
         class Tester : CarTester
         {
             public Tester(CanControl canControl) : base("Tester", canControl, 0) { }
@@ -100,6 +127,11 @@ namespace Quavoria.Tests.PribeFen
 
                 Assert.True(tester.CloseGateway());
                 WaitFor(() => tester.Channel.Status == TDP20Channel.eStatus.readyForConnection && gateway.Channel.Status == TDP20Channel.eStatus.readyForConnection);
+
+                // a requester at a logical address other than 0, heard by a node listening there
+                TDP20Channel requester = new TDP20Channel("Requester", c0, 2, 0x10), responder = new TDP20Channel("Responder", c1, 3, 2);
+                requester.OpenChannel(3, (int)TDP20Channel.CHANNEL_TYPE.eCCP);
+                WaitFor(() => requester.Status == TDP20Channel.eStatus.connected && responder.Status == TDP20Channel.eStatus.connected);
             }
             finally
             {
@@ -118,7 +150,10 @@ namespace Quavoria.Tests.PribeFen
             // the VIN comes on its own CAN id, through the request's protocol (no protocol attribute on the response)
             XElement readVin = Action("ReadVin", 1, "09 02", "49 02 *");
             readVin.Element("response").SetAttributeValue("targetResponseCanId", "7E9");
-            new XElement("sequence", readVin, Action("ReadSerial", 2, "22 F1 8C", "62 F1 8C *")).Save(script);
+            // nobody listens on 7E1: that request times out
+            XElement readMileage = Action("ReadMileage", 3, "22 F1 5B", "62 F1 5B *");
+            readMileage.SetAttributeValue("targetRequestCanId", "7E1");
+            new XElement("sequence", readVin, Action("ReadSerial", 2, "22 F1 8C", "62 F1 8C *"), readMileage).Save(script);
             XmlFileReader chosen = new XmlFileReader("Seq_SequencerFileReader");
             chosen.FileName.Name = script;
             chosen.FileName.Serialize();
@@ -143,6 +178,7 @@ namespace Quavoria.Tests.PribeFen
                 Assert.Equal(new[] { "09-02", "22-F1-8C" }, requests);
                 Assert.DoesNotContain(s_uiMessages, m => m.Contains("ReadVin"));
                 Assert.Contains(s_uiMessages, m => m.Contains("ReadSerial rejected"));
+                Assert.Contains(s_uiMessages, m => m.Contains("ReadMileage timedout"));
             }
             finally
             {
