@@ -110,16 +110,22 @@ namespace ArchiveManager
         {
             WaitAndBlockProcessing();
             bool retVal;
-            if (LoadArchiveReader(ArchivePath, position))
+            try
             {
-                retVal = ArchiveReader.FetchData(quinterRequest, mastervalue);
+                if (LoadArchiveReader(ArchivePath, position))
+                {
+                    retVal = ArchiveReader.FetchData(quinterRequest, mastervalue);
+                }
+                else
+                {
+                    UiMessage.Display("", ArchivePath + " at " + position.ToString() + " could not be opened.",UiMessage.eType.eWarning, true);
+                    retVal = false;
+                }
             }
-            else
+            finally
             {
-                UiMessage.Display("", ArchivePath + " at " + position.ToString() + " could not be opened.",UiMessage.eType.eWarning, true);
-                retVal = false;
+                ReleaseProcessing();
             }
-            ReleaseProcessing();
             return retVal;
         }
 
@@ -127,16 +133,22 @@ namespace ArchiveManager
         {
             WaitAndBlockProcessing();
             List<Quinter> retVal;
-            if (LoadArchiveReader(ArchivePath, position))
+            try
             {
-                retVal = ArchiveReader.FetchIndex();
+                if (LoadArchiveReader(ArchivePath, position))
+                {
+                    retVal = ArchiveReader.FetchIndex();
+                }
+                else
+                {
+                    UiMessage.Display("", ArchivePath + " at " + position.ToString() + " could not be opened.", UiMessage.eType.eWarning, true);
+                    retVal = new List<Quinter>();
+                }
             }
-            else
+            finally
             {
-                UiMessage.Display("", ArchivePath + " at " + position.ToString() + " could not be opened.", UiMessage.eType.eWarning, true);
-                retVal = new List<Quinter>();
+                ReleaseProcessing();
             }
-            ReleaseProcessing();
             return retVal;
         }
 
@@ -144,16 +156,22 @@ namespace ArchiveManager
         {
             WaitAndBlockProcessing();
             bool retVal;
-            if (LoadArchiveExtract(ArchivePath))
+            try
             {
-                retVal = ArchiveExtract.FetchCurve(quinterRequest, curve_offset, mastervalue);
+                if (LoadArchiveExtract(ArchivePath))
+                {
+                    retVal = ArchiveExtract.FetchCurve(quinterRequest, curve_offset, mastervalue);
+                }
+                else
+                {
+                    UiMessage.Display("", ArchivePath + " at " + position.ToString() + " could not be opened.", UiMessage.eType.eWarning, true);
+                    retVal = false;
+                }
             }
-            else
+            finally
             {
-                UiMessage.Display("", ArchivePath + " at " + position.ToString() + " could not be opened.", UiMessage.eType.eWarning, true);
-                retVal = false;
+                ReleaseProcessing();
             }
-            ReleaseProcessing();
             return retVal;
         }
 
@@ -164,13 +182,17 @@ namespace ArchiveManager
 
             WaitAndBlockProcessing();
 
-            if (LoadArchiveExtract(ArchivePath))
+            try
             {
-                ArchiveExtract.FetchCurve(quinterRequest, curve_offset, mastervalu);
+                if (LoadArchiveExtract(ArchivePath))
+                {
+                    ArchiveExtract.FetchCurve(quinterRequest, curve_offset, mastervalu);
+                }
             }
-
-
-            ReleaseProcessing();
+            finally
+            {
+                ReleaseProcessing();
+            }
 
             return mastervalu.ReturnMasterValueClass(true);
         }
@@ -179,13 +201,19 @@ namespace ArchiveManager
         {
             WaitAndBlockProcessing();
 
-            bool done = ArchiveReader.FetchInfoIndex(ArchivePath, Index);
-            if (!done)
+            try
             {
-                UiMessage.Display("", ArchivePath + " could not be opened.", UiMessage.eType.eWarning, true);
+                bool done = ArchiveReader.FetchInfoIndex(ArchivePath, Index);
+                if (!done)
+                {
+                    UiMessage.Display("", ArchivePath + " could not be opened.", UiMessage.eType.eWarning, true);
+                }
+                return done;
             }
-            ReleaseProcessing();
-            return done;
+            finally
+            {
+                ReleaseProcessing();
+            }
         }
 
         public void CleanNativeResources()

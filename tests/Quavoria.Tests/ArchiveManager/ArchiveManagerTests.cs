@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Threading;
+using System.Threading.Tasks;
 using BigDataClientLib;
 using SpaceElevatorTypeWrap;
 using Xunit;
@@ -105,6 +106,13 @@ namespace Quavoria.Tests.ArchiveManager
             thread.Start();
             thread.Join();
             Assert.Equal(2, m_manager.FetchIndex(m_path, 0).Count);
+        }
+
+        [Fact]
+        public void FetchOnAnotherThreadGoesOnAfterAFetchThrew()
+        {
+            Assert.Throws<NullReferenceException>(() => m_manager.FetchData(m_path, 0, null, new Mastervalue()));
+            Assert.True(Task.Run(() => m_manager.FetchIndex(m_path, 0)).Wait(5000));
         }
     }
 }
