@@ -73,7 +73,7 @@ namespace BigDataClientLib
 
     public void GetData(Selection selection, IHistoricalArchiveProcessor processor, CancellationToken cancellationToken)
     {
-      AutoResetEvent FinishEvent = new AutoResetEvent(false);
+      using AutoResetEvent FinishEvent = new AutoResetEvent(false);
       CustomDataClient dataClient = new CustomDataClient(IPEndPoint, FinishEvent, processor);
       dataClient.ClavisList = selection.QuinterRequests;
       dataClient.GetErrorList = selection.ExportErrors;
@@ -90,14 +90,16 @@ namespace BigDataClientLib
       if (Task.Factory.StartNew(() =>
       {
         controlClient.TriggerCommand(new ControlSocketCommand(dataClient.ClientName, eSocketCommandType.Shutdown, eObjectEncoding.JSON));
-      }, cancellationToken).Wait(TimeSpan.FromSeconds(10))
+      }).Wait(TimeSpan.FromSeconds(10))
       )
       {
         Task.Factory.StartNew(() =>
         {
           controlClient.Disconnect();
-        }, cancellationToken);
+        });
       }
+      dataClient.InitiatedProcessing.Dispose();
+      dataClient.Disconnect();
     }
   }
 }

@@ -84,6 +84,22 @@ namespace Quavoria.Tests.BigData
             server.StopServer();
         }
 
+        class Canceller : IHistoricalArchiveProcessor
+        {
+            public readonly CancellationTokenSource Source = new CancellationTokenSource();
+            public void Process(Archive archive) { Source.Cancel(); }
+            public void End() { }
+        }
+
+        [Fact]
+        public void SequentialGetterReturnsWhenTheCallerCancels()
+        {
+            TCPServer server = Start(Test(1, "A"), Test(2, "A"));
+            Canceller canceller = new Canceller();
+            new SequentielHistoricalDataGetterTcpIp(EndPoint(server), new SqlQueryConfig()).GetData(Select("A"), canceller, canceller.Source.Token);
+            server.StopServer();
+        }
+
         [Fact]
         public void DeliveryDeliversAMeasurementAddedAfterItStarted()
         {
