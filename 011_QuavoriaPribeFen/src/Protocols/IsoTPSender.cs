@@ -16,6 +16,8 @@ namespace Quavoria.PribeFen.Protocols
         private int m_dataIdx;      // Data buffer insert index
         private int m_sequenceNumber;   // seuqence number counter
         private const int m_maxMessageSize = 4095;
+        private const int m_flowControlTimeoutMs = 1000;    // N_Bs: longest wait for the partner's flow control
+        private DateTime m_flowControlWaitStart;    // when the wait for a flow control frame began
         private byte[] m_dataBuffer;    // Buffer to hold data to send
         protected CanMessage m_outCanMsg;    // CAN message to send on the CAN bus
         private CanControl m_canControl;  // CAN control object
@@ -78,7 +80,9 @@ namespace Quavoria.PribeFen.Protocols
 
             if(m_status != eStatus.readyToSendFirstFrame)
             {
-                return false;
+                if ((DateTime.Now - m_flowControlWaitStart).TotalMilliseconds < m_flowControlTimeoutMs)
+                    return false;
+                AbortConnection();                              // the partner never answered: give the message up
             }
             if(length <= 7)         // single frame
             {
@@ -119,6 +123,7 @@ namespace Quavoria.PribeFen.Protocols
                 m_sequenceNumber++;
 
                 // Sent
+                m_flowControlWaitStart = DateTime.Now;
                 m_canControl.Send(m_outCanMsg);
                 return true;
             }
@@ -156,6 +161,7 @@ namespace Quavoria.PribeFen.Protocols
             if ((cm.data[0] & 0xf0) != 0x30)                    // not a flow control frame
                 return false;
             int flowStatus = cm.data[0] & 0x0f;
+            m_flowControlWaitStart = DateTime.Now;
             if (flowStatus == 1)                                // wait: expect another flow control frame
                 return true;
             if (flowStatus != 0)                                // overflow or invalid: abort
@@ -172,6 +178,7 @@ namespace Quavoria.PribeFen.Protocols
             {
                 if (i > 0 && sepMs > 0)
                     System.Threading.Thread.Sleep(sepMs);
+                m_flowControlWaitStart = DateTime.Now;              // sending, or waiting from the block's last frame
                 if (SendMultiFrameMessage() == true)               // last frame?
                 {
                     m_status = eStatus.readyToSendFirstFrame;

@@ -93,6 +93,14 @@ namespace Quavoria.Tests.PribeFen
                 tester.Send(new CanMessage(new byte[] { 0x30, 0, 0, 0, 0, 0, 0, 0 }) { canId = 0x7E0, length = 8 });
                 WaitFor(() => pcis.Count == 3);
                 Assert.Equal(new byte[] { 0x10, 0x21, 0x22 }, pcis);
+
+                // a partner that never answers the first frame holds the next message for N_Bs (1 s) only
+                IsoTPSender unanswered = new IsoTPSender("U", vehicle, 0x7E1, 0x7E9, 0x7E9, false);
+                byte[] data = new byte[14];
+                Assert.True(unanswered.SendData(data, 14, CanProtocol.eSendAddress.Physical));
+                Assert.False(unanswered.SendData(data, 14, CanProtocol.eSendAddress.Physical));
+                Thread.Sleep(1100);
+                Assert.True(unanswered.SendData(data, 14, CanProtocol.eSendAddress.Physical));
             }
             finally
             {
