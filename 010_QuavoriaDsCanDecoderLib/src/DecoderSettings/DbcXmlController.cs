@@ -82,7 +82,7 @@ namespace Quavoria.DsCanDecoderLib.DecoderSettings
         /// <summary>
         /// Runs from both constructors and on RevertBack, and it replaces m_dbcViewModel, so every
         /// later call goes to the new instance. The file is read but not analyzed, so SignalEntries
-        /// stays empty until one of the Set methods runs.
+        /// stays empty until one of the Set methods or RevertBack analyzes it.
         /// </summary>
         private void InitViewModel()
         {
@@ -119,8 +119,15 @@ namespace Quavoria.DsCanDecoderLib.DecoderSettings
 
                 case eControlAction.RevertBack:
                     // Builds a fresh view model the same way the constructors do, rereading the
-                    // file and attaching the handler again if one was given.
+                    // file and attaching the handler again if one was given. It keeps the
+                    // application signals and content loaded from a string, and is analyzed again.
+                    DbcXmlViewModel reverted = m_dbcViewModel;
                     InitViewModel();
+                    if (reverted.ApplicationSignals != null)
+                        m_dbcViewModel.ApplicationSignals = reverted.ApplicationSignals;
+                    if (!reverted.IsFileBased && reverted.XmlDbcContent != null)
+                        m_dbcViewModel.SetDbcXmlContent(reverted.GetDbcXmlContent());
+                    m_dbcViewModel.AnalyzeDbcFile();
                     break;
             }
         }
