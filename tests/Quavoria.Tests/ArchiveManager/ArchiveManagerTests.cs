@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Threading;
-using System.Threading.Tasks;
 using BigDataClientLib;
 using SpaceElevatorTypeWrap;
 using Xunit;
@@ -112,7 +111,9 @@ namespace Quavoria.Tests.ArchiveManager
         public void FetchOnAnotherThreadGoesOnAfterAFetchThrew()
         {
             Assert.Throws<NullReferenceException>(() => m_manager.FetchData(m_path, 0, null, new Mastervalue()));
-            Assert.True(Task.Run(() => m_manager.FetchIndex(m_path, 0)).Wait(5000));
+            Thread other = new Thread(() => m_manager.FetchIndex(m_path, 0)) { IsBackground = true };
+            other.Start();
+            Assert.True(other.Join(5000));
         }
     }
 }
